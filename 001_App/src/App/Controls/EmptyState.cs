@@ -1,0 +1,10 @@
+using global::System;
+
+namespace App.Controls;
+
+internal class EmptyState
+{
+    public EmptyState()
+    {
+    }
+}

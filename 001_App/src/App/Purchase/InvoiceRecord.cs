@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+
+namespace App.Purchase {
+	/// <summary>
+	/// All fields are private and this class exposes no members, so they keep their defaults.
+	/// </summary>
+	internal class InvoiceRecord {
+		string invoiceNumber;
+		long createdTicks;
+		string currency;
+		string status;
+		/// <summary>
+		/// The lines list is null until created.
+		/// </summary>
+		List<BackupApp.InvoiceLine> lines;
+		string firstName;
+		string lastName;
+		string company;
+		string street;
+		string city;
+		string postalCode;
+		string country;
+		string email;
+		AssemblyGuard.RegistrationInfo registration;
+		string taxId;
+		string notes;
+		bool paid;
+		ActivationData.ContactDetails contact;
+
+		public InvoiceRecord(){}
+	}
+}

@@ -1,0 +1,8 @@
+namespace AssemblyGuard {
+	/// <summary>
+	/// A new instance reports false until the flag is set.
+	/// </summary>
+	internal class TrialFlags {
+		internal bool IsTrialExpired;
+	}
+}

@@ -1,0 +1,10 @@
+namespace ClientSessions {
+	/// <summary>
+	/// connected starts as false and token as null.
+	/// </summary>
+	internal class ClientSession {
+		bool connected;
+		string sessionId;
+		string token;
+	}
+}

@@ -1,0 +1,47 @@
+using AppCore;
+using AssemblyGuard;
+using Compression;
+using Email;
+using Encryption;
+using ErrorHandling;
+using Retention;
+using Ionic.Zlib;
+using System.Collections.Generic;
+
+namespace Profiles;
+
+/// <summary>
+/// All options of one backup job, grouped by concern: encryption, compression, mail, splitting,
+/// errors, retention, filters and remote targets.
+/// </summary>
+internal class BackupProfile
+{
+    internal UpdateState Engine;
+    internal string JobName;
+    internal string DestinationPath;
+    internal EncryptionOptions Encryption;
+    internal CompressionOptions Compression;
+    /// <summary>
+    /// A second set of compression options kept beside the main one.
+    /// </summary>
+    internal CompressionOptions FallbackCompression;
+    /// <summary>
+    /// Uses the DotNetZip zlib compression level.
+    /// </summary>
+    internal CompressionLevel Level;
+    internal EmailSettings Email;
+    internal SplitOptions Splitting;
+    internal ErrorHandlingOptions ErrorHandling;
+    internal bool VerifyAfterBackup;
+    internal NotificationOptions Notification;
+    internal bool Enabled;
+    internal ExclusionRule Filters;
+    internal List<SftpTarget> Targets;
+    internal RetentionPolicy RetentionPolicy;
+    internal ScheduleRule Schedule;
+    internal List<string> ExcludedPaths;
+    /// <summary>
+    /// Typed as the schedule class from the Accounts namespace despite its name.
+    /// </summary>
+    internal global::Accounts.BackupSchedule Accounts;
+}

@@ -1,0 +1,15 @@
+namespace Workflow
+{
+    /// <summary>
+    /// Pattern string with a separate rules object; both start null.
+    /// </summary>
+    internal class FileFilter
+    {
+        public FileFilter()
+        {
+        }
+
+        internal string Pattern;
+        internal g.FilterRules Rules;
+    }
+}
