@@ -20,7 +20,7 @@ namespace Accounts {
 		/// <summary>
 		/// Null until set, so readers must check it before iterating.
 		/// </summary>
-		internal List<Retention.FileSource> Sources;
+		internal List<Retention.FileSource> WeeklyDays;
 		internal string Destination;
 		internal string Prefix;
 		internal string Suffix;

@@ -6,8 +6,8 @@ namespace AppCore {
 	/// </summary>
 	internal class UpdateInfo {
 		internal string Version;
-		internal string Codename;
-		internal string DownloadUrl;
+		internal string Name;
+		internal string FileName;
 		internal string Checksum;
 		internal long FileSize;
 		/// <summary>

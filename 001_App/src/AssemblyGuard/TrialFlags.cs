@@ -3,6 +3,6 @@ namespace AssemblyGuard {
 	/// A new instance reports false until the flag is set.
 	/// </summary>
 	internal class TrialFlags {
-		internal bool IsTrialExpired;
+		internal bool Closing;
 	}
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using AppCore;
 using Messages;
 using Retention;
+using Accounts;
 
 namespace AssemblyGuard;
 

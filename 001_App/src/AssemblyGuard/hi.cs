@@ -6,7 +6,7 @@ namespace AssemblyGuard
     internal class SourceItem
     {
         internal string SourceName;
-        private object state;
+        internal object Value;
     }
 }
 

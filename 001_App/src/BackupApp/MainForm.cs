@@ -1682,7 +1682,7 @@ internal partial class MainForm : Form
 		{
 			// The VB string compare treats null and empty as equal, so an empty location also
 			// sends the user to the Backup tab instead of starting a backup.
-			if (Operators.CompareString(AppSettings.PrimaryTransferQueue.Location, null, false) != 0)
+			if (Operators.CompareString(AppSettings.PrimaryTransferQueue.DestinationPath, null, false) != 0)
 			{
 				TrustVerifier.StartBackup(this, true);
 			}
@@ -1711,7 +1711,7 @@ internal partial class MainForm : Form
 			if (AppSettings.SyncState == LicenseMode.Free)
 			{
 				SyncState syncState = new SyncState();
-				syncState.Peer = PeerType.Purchase;
+				syncState.Peer = PeerRoute.Purchase;
 				syncState.Transport = TransportChannel.ZoneManager;
 				syncState.IsSyncing = false;
 				MyProject.Forms.Purchase.selectedProduct = syncState;
@@ -1721,7 +1721,7 @@ internal partial class MainForm : Form
 			{
 				// When no location is set, a default job name under the user's Documents folder is
 				// assigned before starting.
-				if (Operators.CompareString(AppSettings.PrimaryTransferQueue.Location, getStringDelegate(107397490), false) == 0)
+				if (Operators.CompareString(AppSettings.PrimaryTransferQueue.DestinationPath, getStringDelegate(107397490), false) == 0)
 				{
 					AppSettings.PrimaryTransferQueue.JobName = string.Concat(Environment.GetFolderPath(Environment.SpecialFolder.Personal), getStringDelegate(107409371), AppSettings.PathConstants.ProductFolderName, getStringDelegate(107393861), AppSettings.PathConstants.ApplicationFolderName);
 				}
@@ -1748,7 +1748,7 @@ internal partial class MainForm : Form
 		if (AppSettings.SyncState == LicenseMode.Free)
 		{
 			SyncState syncState = new SyncState();
-			syncState.Peer = PeerType.Purchase;
+			syncState.Peer = PeerRoute.Purchase;
 			syncState.Transport = TransportChannel.ZoneManager;
 			syncState.IsSyncing = false;
 			MyProject.Forms.Purchase.selectedProduct = syncState;
@@ -1765,7 +1765,7 @@ internal partial class MainForm : Form
 		if (AppSettings.SyncState == LicenseMode.Free)
 		{
 			SyncState syncState = new SyncState();
-			syncState.Peer = PeerType.Purchase;
+			syncState.Peer = PeerRoute.Purchase;
 			syncState.Transport = TransportChannel.ZoneManager;
 			syncState.IsSyncing = false;
 			MyProject.Forms.Purchase.selectedProduct = syncState;
@@ -1860,7 +1860,7 @@ internal partial class MainForm : Form
 			if (AppSettings.SyncState == LicenseMode.Free)
 			{
 				SyncState syncState = new SyncState();
-				syncState.Peer = PeerType.Purchase;
+				syncState.Peer = PeerRoute.Purchase;
 				syncState.Transport = TransportChannel.ZoneManager;
 				syncState.IsSyncing = false;
 				MyProject.Forms.Purchase.selectedProduct = syncState;

@@ -3,7 +3,7 @@ using Messages;
 
 namespace Drawing;
 
-internal static class PathDefaults
+internal static partial class PathDefaults
 {
     private static PathHolder _logPath = new PathHolder(AppSettings.LogPathHash);
 }

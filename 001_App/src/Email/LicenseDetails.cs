@@ -3,9 +3,9 @@ namespace Email {
 	/// Expiry and LastCheck are raw long values, zero until set.
 	/// </summary>
 	internal class LicenseDetails {
-		internal Profiles.ViewLayout Layout;
-		internal AssemblyGuard.TrialFlags Trial;
-		internal bool Activated;
+		internal Profiles.ViewLayout MinimizeToTray;
+		internal AssemblyGuard.TrialFlags Prompts;
+		internal bool OneClickBackup;
 		internal int Attempts;
 		internal long Expiry;
 		internal long LastCheck;

@@ -5,10 +5,10 @@ namespace LicensingRecords {
 	/// The private code field has no accessor in this class and stays null.
 	/// </summary>
 	internal class LicenseRecord {
-		internal DateTime IssuedOn;
-		internal string Key;
+		internal DateTime Timestamp;
+		internal string Path;
 		string code;
-		internal App.Logging.ProductLine Product;
+		internal App.Logging.ProductLine Result;
 
 		public LicenseRecord(){}
 	}

@@ -29,11 +29,11 @@ internal class BackupProfile
     /// Uses the DotNetZip zlib compression level.
     /// </summary>
     internal CompressionLevel Level;
-    internal EmailSettings Email;
+    internal EmailSettings Notifications;
     internal SplitOptions Splitting;
     internal ErrorHandlingOptions ErrorHandling;
     internal bool VerifyAfterBackup;
-    internal NotificationOptions Notification;
+    internal NotificationOptions FileNamingScheme;
     internal bool Enabled;
     internal ExclusionRule Filters;
     internal List<SftpTarget> Targets;

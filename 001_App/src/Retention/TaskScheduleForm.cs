@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Security;
 using System.Windows.Forms;
+using Drawing;
 using Microsoft.VisualBasic.CompilerServices;
 using AppCore;
 using ErrorReporting;

@@ -27,6 +27,21 @@ namespace Accounts
         private static readonly ThreadLocalInstance<Microsoft.VisualBasic.ApplicationServices.User> userProvider;
         private static ThreadLocalInstance<FormInstances> formsProvider;
         private static readonly ThreadLocalInstance<WebServiceInstances> webServicesProvider;
+
+        internal static Devices.ComputerDevice Computer
+        {
+            get { return computerProvider.GetInstance; }
+        }
+
+        internal static Scheduling.StartupApplication Application
+        {
+            get { return applicationProvider.GetInstance; }
+        }
+
+        internal static FormInstances Forms
+        {
+            get { return formsProvider.GetInstance; }
+        }
         [ComVisible(false)]
         [EditorBrowsable(EditorBrowsableState.Never)]
         internal sealed class ThreadLocalInstance<T0> where T0 : new()
@@ -67,6 +82,27 @@ namespace Accounts
 
             public Forms.MainForm MainFormInstance;
             public Queueing.DialogForm DialogInstance;
+            private global::About.RegistrationForm activationInstance;
+            private global::About.AboutForm aboutInstance;
+            private global::App.Purchase.PurchaseReminderForm purchaseInstance;
+            private global::App.Controls.OptionsForm userProfileSelectorInstance;
+            private global::LicensingRecords.BackupInfoForm viewBackupFilePropertiesInstance;
+            private global::Encryption.SettingsForm backupSettingsInstance;
+
+            public global::About.RegistrationForm Activation { get { return Create__Instance__(ref activationInstance); } }
+            public global::About.AboutForm About { get { return Create__Instance__(ref aboutInstance); } }
+            public global::App.Purchase.PurchaseReminderForm Purchase { get { return Create__Instance__(ref purchaseInstance); } }
+            public global::App.Controls.OptionsForm UserProfileSelector { get { return Create__Instance__(ref userProfileSelectorInstance); } }
+            public global::LicensingRecords.BackupInfoForm ViewBackupFileProperties { get { return Create__Instance__(ref viewBackupFilePropertiesInstance); } }
+            public global::Encryption.SettingsForm BackupSettings { get { return Create__Instance__(ref backupSettingsInstance); } }
+
+            /// <summary>The form's default instance: made again once the last one is disposed.</summary>
+            private static T Create__Instance__<T>(ref T instance) where T : System.Windows.Forms.Form, new()
+            {
+                if (instance == null || instance.IsDisposed)
+                    instance = new T();
+                return instance;
+            }
         }
 
         [MyGroupCollection("System.Web.Services.Protocols.SoapHttpClientProtocol", "Create__Instance__", "Dispose__Instance__", "")]

@@ -17,5 +17,10 @@ namespace Scheduling
             SaveMySettingsOnExit = true;
             ShutdownStyle = ShutdownMode.AfterMainFormCloses;
         }
+
+        protected override void OnCreateMainForm()
+        {
+            MainForm = Accounts.MyProviders.Forms.MainFormInstance = new Forms.MainForm();
+        }
     }
 }

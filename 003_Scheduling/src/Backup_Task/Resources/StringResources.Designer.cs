@@ -24,6 +24,15 @@ namespace Backup_Task.Resources
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         [global::System.NonSerializedAttribute()]
         internal static GetString StringLookup;
+
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Backup_Task.Resources.StringResources", typeof(StringResources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
         
         internal static string LogCompressionDefault {
             get {

@@ -1,0 +1,22 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Accounts
+{
+    internal partial class SettingsForm
+    {
+        private void SettingsForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+        }
+
+        private void SettingsForm_KeyDown(object sender, KeyEventArgs e)
+        {
+        }
+
+        private void SettingsForm_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

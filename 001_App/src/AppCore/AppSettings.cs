@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace AppCore
+{
+    /// <summary>
+    /// The program's settings module: names and folders, the job profiles, the chosen files and the
+    /// state flags the main window polls. Load and Save keep them in one file in the data folder.
+    /// </summary>
+    [StandardModule]
+    internal sealed class AppSettings
+    {
+        internal struct PathConstants
+        {
+            public static readonly string VendorName = Application.CompanyName;
+            public static readonly string ProductFolderName = Application.ProductName;
+            public static readonly string ExecutableName = Path.GetFileName(Application.ExecutablePath);
+            public static readonly string ApplicationFolderName = "Profile";
+        }
+
+        /// <summary>One size broken down per unit (the count of bytes, kilo-, mega-, giga-, tera- and petabytes).</summary>
+        internal struct ByteCounters
+        {
+            internal long BytesSent;
+            internal long BytesReceived;
+            internal long BytesSkipped;
+            internal long BytesDeleted;
+            internal long BytesTotal;
+        }
+
+        internal static string DataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), PathConstants.VendorName, PathConstants.ProductFolderName);
+        internal static string LogPathHash = Path.Combine(DataPath, "Log.txt");
+        internal static string ManifestPath = "";
+        internal static bool IsEnabled;
+        internal static bool IsInstalled;
+        internal static bool IsFirstRun;
+        internal static bool ScheduleStatusChanged = true;
+        internal static bool IsCompressionEnabled = true;
+        internal static string LastErrorMessage;
+        internal static LicenseMode SyncState = LicenseMode.Free;
+        internal static Email.LicenseDetails Repository = new Email.LicenseDetails { Prompts = new AssemblyGuard.TrialFlags() };
+        internal static Profiles.BackupProfile PrimaryTransferQueue = NewProfile();
+        internal static Profiles.BackupProfile SecondaryTransferQueue = NewProfile();
+        internal static Profiles.BackupProfile GuardTransferQueue = NewProfile();
+        internal static UpdateInfo PrimaryWatcher = new UpdateInfo { FileName = "" };
+        internal static UpdateInfo SecondaryWatcher = new UpdateInfo { FileName = "" };
+        internal static LicensingRecords.LicenseRecord LastBackup = new LicensingRecords.LicenseRecord { Path = "" };
+        internal static UpdateInfo ProtectedApplication = new UpdateInfo { Name = PathConstants.ApplicationFolderName, Publisher = PathConstants.ApplicationFolderName, IsMandatory = true };
+
+        internal static Profiles.BackupProfile NewProfile()
+        {
+            return new Profiles.BackupProfile
+            {
+                DestinationPath = "",
+                JobName = "",
+                Encryption = new Encryption.EncryptionOptions(),
+                Level = Ionic.Zlib.CompressionLevel.Default,
+                Notifications = new Email.EmailSettings { Port = 25, Timeout = 30 },
+                Splitting = new AssemblyGuard.SplitOptions(),
+                ErrorHandling = new ErrorHandling.ErrorHandlingOptions(),
+                FileNamingScheme = new NotificationOptions { Recipients = "" },
+                Targets = new List<Profiles.SftpTarget>(),
+                RetentionPolicy = new Retention.RetentionPolicy { KeepAll = true },
+                Schedule = new Accounts.BackupSchedule { WeeklyDays = new List<Retention.FileSource>(), StartTime = DateTime.Today.AddHours(20) },
+                ExcludedPaths = new List<string>()
+            };
+        }
+
+        /// <summary>The application whose profile is backed up.</summary>
+        internal static UpdateInfo GetUpdateInfo()
+        {
+            return ProtectedApplication;
+        }
+
+        internal static string GetHelpUrl(string culture)
+        {
+            return Resources.WebsiteLink + "help/" + culture + "/";
+        }
+
+        /// <summary>Replaces the characters a file name cannot hold; with trim, also the outer blanks and dots.</summary>
+        internal static string NormalizeFileName(string name, bool trim)
+        {
+            foreach (char c in Path.GetInvalidFileNameChars())
+                name = name.Replace(c, '_');
+            return trim ? name.Trim().Trim('.') : name;
+        }
+
+        /// <summary>Fills the naming variables (%name%, %date%, %time%, %user%, %computer%) of a scheme.</summary>
+        internal static string ResolveNamingScheme(string scheme)
+        {
+            DateTime now = DateTime.Now;
+            return scheme.Replace("%name%", GetUpdateInfo().Name).Replace("%date%", now.ToString("yyyy-MM-dd")).Replace("%time%", now.ToString("HH-mm-ss")).Replace("%user%", Environment.UserName).Replace("%computer%", Environment.MachineName);
+        }
+
+        internal static string SettingsFile
+        {
+            get { return Path.Combine(DataPath, "Settings.bin"); }
+        }
+
+        internal static void Save()
+        {
+            Directory.CreateDirectory(DataPath);
+            using (FileStream stream = File.Create(SettingsFile))
+            {
+                Formatter().Serialize(stream, new object[] { ManifestPath, SyncState, Repository, PrimaryTransferQueue, SecondaryTransferQueue, PrimaryWatcher, SecondaryWatcher, LastBackup, ProtectedApplication, GuardTransferQueue });
+            }
+        }
+
+        /// <summary>Reads the saved settings; a missing file keeps the defaults and marks the first run.</summary>
+        internal static void Load()
+        {
+            if (!File.Exists(SettingsFile))
+            {
+                IsFirstRun = true;
+                return;
+            }
+            object[] saved;
+            using (FileStream stream = File.OpenRead(SettingsFile))
+            {
+                saved = (object[])Formatter().Deserialize(stream);
+            }
+            ManifestPath = (string)saved[0];
+            Repository = (Email.LicenseDetails)saved[2];
+            PrimaryTransferQueue = (Profiles.BackupProfile)saved[3];
+            SecondaryTransferQueue = (Profiles.BackupProfile)saved[4];
+            PrimaryWatcher = (UpdateInfo)saved[5];
+            SecondaryWatcher = (UpdateInfo)saved[6];
+            LastBackup = (LicensingRecords.LicenseRecord)saved[7];
+            ProtectedApplication = (UpdateInfo)saved[8];
+            GuardTransferQueue = (Profiles.BackupProfile)saved[9];
+        }
+
+        private static BinaryFormatter Formatter()
+        {
+            return new BinaryFormatter { SurrogateSelector = new FieldSurrogate() };
+        }
+
+        /// <summary>Serializes the program's own classes field by field, so they need no [Serializable].</summary>
+        private sealed class FieldSurrogate : ISurrogateSelector, ISerializationSurrogate
+        {
+            private ISurrogateSelector next;
+
+            public void ChainSelector(ISurrogateSelector selector)
+            {
+                next = selector;
+            }
+
+            public ISurrogateSelector GetNextSelector()
+            {
+                return next;
+            }
+
+            public ISerializationSurrogate GetSurrogate(Type type, StreamingContext context, out ISurrogateSelector selector)
+            {
+                selector = this;
+                return type.Assembly == typeof(AppSettings).Assembly && !type.IsEnum ? this : null;
+            }
+
+            public void GetObjectData(object obj, SerializationInfo info, StreamingContext context)
+            {
+                foreach (FieldInfo field in Fields(obj.GetType()))
+                    info.AddValue(field.Name, field.GetValue(obj));
+            }
+
+            public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector)
+            {
+                foreach (FieldInfo field in Fields(obj.GetType()))
+                    field.SetValue(obj, info.GetValue(field.Name, field.FieldType));
+                return obj;
+            }
+
+            private static FieldInfo[] Fields(Type type)
+            {
+                return type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            }
+        }
+    }
+}

@@ -1,0 +1,89 @@
+/// <summary>The licence edition the program runs under.</summary>
+internal enum LicenseMode { Free, Licensed }
+
+internal class FileTarget
+{
+}
+
+internal class ProgressSink
+{
+}
+
+internal class AppHost
+{
+}
+
+internal class SubscriptionTier
+{
+}
+
+namespace AppCore
+{
+    internal enum ProductEdition { Free, Licensed }
+}
+
+namespace App.Controls
+{
+    internal enum SplitStrategy { None, Automatic, Custom, Preset1, Preset2, Preset3, Preset4, Preset5, Preset6, Preset7, Preset8 }
+}
+
+namespace App.Logging
+{
+    internal enum ProductLine { Success, Warning, Failure }
+}
+
+namespace Drawing
+{
+    internal enum PeerRoute { Purchase }
+}
+
+namespace Messages
+{
+    internal enum TransportChannel { ZoneManager }
+}
+
+namespace Profiles
+{
+    internal enum ViewLayout { Never, WhenMinimizing, InsteadOfClosing }
+
+    internal class ScheduleProfile
+    {
+    }
+}
+
+namespace Retention
+{
+    internal enum FileSource { Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday }
+}
+
+namespace ActivationData
+{
+    internal class RetentionPolicy
+    {
+    }
+}
+
+namespace BackupApp
+{
+    internal enum PricingPlan { None }
+}
+
+namespace h
+{
+    internal enum SessionHandle { Local, Network, Remote }
+
+    internal class LicenseInfo
+    {
+    }
+
+    internal class HostSettings
+    {
+    }
+}
+
+namespace c
+{
+    internal class FileSource
+    {
+    }
+}

@@ -1,0 +1,29 @@
+namespace AssemblyGuard
+{
+    internal partial class VssSnapshotSession
+    {
+        public void Dispose()
+        {
+            BackupComponents.Dispose();
+        }
+    }
+}
+
+namespace LicensingRecords
+{
+    internal partial class VssSnapshotSession
+    {
+        /// <summary>Releases the snapshot components once, and the session's writer set.</summary>
+        public void Dispose()
+        {
+            if (disposed)
+                return;
+            disposed = true;
+            if (backupComponents != null)
+                backupComponents.Dispose();
+            if (writerSet != null)
+                writerSet.Dispose();
+            ErrorReporting.TrustVerifier.Sessions.Remove(this);
+        }
+    }
+}
