@@ -14,7 +14,7 @@ namespace AppCore
     /// state flags the main window polls. Load and Save keep them in one file in the data folder.
     /// </summary>
     [StandardModule]
-    internal sealed class AppSettings
+    internal sealed partial class AppSettings
     {
         internal struct PathConstants
         {

@@ -6,7 +6,7 @@ namespace AppCore
     /// The program's resources. The images are blank placeholders of the size their names give;
     /// the original pictures are not in the sources.
     /// </summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal static Image Dashboard_HamburgerMenu_30x { get { return new Bitmap(30, 30); } }
         internal static Image Dashboard_HamburgerMenu_White_30x { get { return new Bitmap(30, 30); } }

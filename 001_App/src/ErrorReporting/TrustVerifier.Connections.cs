@@ -18,5 +18,8 @@ namespace ErrorReporting
         internal static void hgp(ConnectionEditorForm form) { }
         internal static void hgs(ConnectionEditorForm form) { }
         internal static void hgo(ConnectionEditorForm form) { }
+
+        /// <summary>Copies a finished archive to one reserve-copy target through its protocol.</summary>
+        internal static void CopyToTarget(Profiles.SftpTarget target, string archivePath) { }
     }
 }
