@@ -9,10 +9,6 @@ internal class ProgressSink
 {
 }
 
-internal class AppHost
-{
-}
-
 internal class SubscriptionTier
 {
 }

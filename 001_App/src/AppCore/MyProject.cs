@@ -1,5 +1,7 @@
 // The GUI's My module is the one of the task program: its forms, computer and application.
 global using MyProject = Accounts.MyProviders;
+// The application class under the name the main window holds it by.
+global using AppHost = Scheduling.StartupApplication;
 
 namespace t
 {

@@ -11,13 +11,6 @@ internal static class Program
     [STAThread]
     private static void Main(string[] args)
     {
-        if (args.Length > 0 && string.Equals(args[0], TaskArgument, StringComparison.OrdinalIgnoreCase))
-        {
-            new Scheduling.StartupApplication().Run(args);
-            return;
-        }
-        Application.EnableVisualStyles();
-        Application.SetCompatibleTextRenderingDefault(false);
-        Application.Run(new MainForm());
+        Accounts.MyProviders.Application.Run(args);
     }
 }

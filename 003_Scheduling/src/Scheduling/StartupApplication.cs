@@ -20,7 +20,11 @@ namespace Scheduling
 
         protected override void OnCreateMainForm()
         {
-            MainForm = Accounts.MyProviders.Forms.MainFormInstance = new Forms.MainForm();
+            // The scheduled tasks start the program with the task argument: it opens the task window.
+            if (CommandLineArgs.Count > 0 && string.Equals(CommandLineArgs[0], BackupApp.Program.TaskArgument, System.StringComparison.OrdinalIgnoreCase))
+                MainForm = Accounts.MyProviders.Forms.MainFormInstance = new Forms.MainForm();
+            else
+                MainForm = new BackupApp.MainForm();
         }
     }
 }
