@@ -44,6 +44,10 @@ namespace AppCore
         internal static bool IsCompressionEnabled = true;
         internal static string LastErrorMessage;
         internal static LicenseMode SyncState = LicenseMode.Free;
+        /// <summary>Whether the schedule and guard use their own backup settings instead of the backup tab's.</summary>
+        internal static bool IndividualBackupSettings;
+        /// <summary>The user profile folder that is backed up.</summary>
+        internal static string UserProfilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), PathConstants.ApplicationFolderName);
         internal static Email.LicenseDetails Repository = new Email.LicenseDetails { Prompts = new AssemblyGuard.TrialFlags() };
         internal static Profiles.BackupProfile PrimaryTransferQueue = NewProfile();
         internal static Profiles.BackupProfile SecondaryTransferQueue = NewProfile();
@@ -108,7 +112,7 @@ namespace AppCore
             Directory.CreateDirectory(DataPath);
             using (FileStream stream = File.Create(SettingsFile))
             {
-                Formatter().Serialize(stream, new object[] { ManifestPath, SyncState, Repository, PrimaryTransferQueue, SecondaryTransferQueue, PrimaryWatcher, SecondaryWatcher, LastBackup, ProtectedApplication, GuardTransferQueue });
+                Formatter().Serialize(stream, new object[] { ManifestPath, SyncState, Repository, PrimaryTransferQueue, SecondaryTransferQueue, PrimaryWatcher, SecondaryWatcher, LastBackup, ProtectedApplication, GuardTransferQueue, IndividualBackupSettings, UserProfilePath });
             }
         }
 
@@ -134,6 +138,8 @@ namespace AppCore
             LastBackup = (LicensingRecords.LicenseRecord)saved[7];
             ProtectedApplication = (UpdateInfo)saved[8];
             GuardTransferQueue = (Profiles.BackupProfile)saved[9];
+            IndividualBackupSettings = (bool)saved[10];
+            UserProfilePath = (string)saved[11];
         }
 
         private static BinaryFormatter Formatter()
