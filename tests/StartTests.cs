@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using Xunit;
 
+// The tests share the program's static settings: they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BackupApp.Tests
 {
     public class StartTests

@@ -158,6 +158,7 @@ internal partial class AboutForm : Form
         // 
         // Form1
         // 
+        AcceptButton = _Button1;
         AutoScaleDimensions = new global::System.Drawing.SizeF(8f, 18f);
         AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
         BackColor = global::System.Drawing.Color.White;

@@ -1066,6 +1066,144 @@ namespace About
 			Close();
 		}
 
+		private void LocalInput_Changed(object sender, EventArgs e)
+		{
+			ButtonOk.Enabled = TrustVerifier.hgv(this);
+		}
+
+		private void NetworkInput_Changed(object sender, EventArgs e)
+		{
+			ButtonOk.Enabled = TrustVerifier.hgq(this);
+		}
+
+		private void FtpInput_Changed(object sender, EventArgs e)
+		{
+			TrustVerifier.hha(this);
+		}
+
+		private void SftpInput_Changed(object sender, EventArgs e)
+		{
+			TrustVerifier.hgu(this);
+		}
+
+		private void ButtonSelectLocalPath_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				FolderBrowserDialogLocal.SelectedPath = TextBoxLocalPath.Text;
+				if (FolderBrowserDialogLocal.ShowDialog() == DialogResult.OK)
+				{
+					TextBoxLocalPath.Text = FolderBrowserDialogLocal.SelectedPath;
+				}
+			}
+			catch (Exception ex)
+			{
+				ShowError(107352710, 107352711, ex);
+			}
+		}
+
+		private void ButtonNetworkPath_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				FolderBrowserDialogNetwork.SelectedPath = TextBoxNetworkPath.Text;
+				if (FolderBrowserDialogNetwork.ShowDialog() == DialogResult.OK)
+				{
+					TextBoxNetworkPath.Text = FolderBrowserDialogNetwork.SelectedPath;
+				}
+			}
+			catch (Exception ex)
+			{
+				ShowError(107352712, 107352713, ex);
+			}
+		}
+
+		private void CheckBoxShowFtpPassword_CheckedChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				if (CheckBoxShowFtpPassword.Checked)
+				{
+					CheckBoxShowFtpPassword.Image = cg.EyeClosed_16x;
+					ToolTip1.SetToolTip(CheckBoxShowFtpPassword, cg.HidePassword);
+					TextBoxFtpPassword.UseSystemPasswordChar = false;
+				}
+				else
+				{
+					CheckBoxShowFtpPassword.Image = cg.Eye_16x;
+					ToolTip1.SetToolTip(CheckBoxShowFtpPassword, cg.ShowPassword);
+					TextBoxFtpPassword.UseSystemPasswordChar = true;
+				}
+				TrustVerifier.hha(this);
+			}
+			catch (Exception ex)
+			{
+				ShowError(107352714, 107352715, ex);
+			}
+		}
+
+		private void ButtonFtpTest_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				Session session = new Session();
+				try
+				{
+					session.SessionLogPath = Path.GetTempPath() + stringResolver(107359256);
+					session.Open(TrustVerifier.FtpOptions(this));
+					MessageBox.Show(cg.ConnectionTestSuccess, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+				finally
+				{
+					session.Dispose();
+				}
+			}
+			catch (Exception ex)
+			{
+				ShowError(107352716, 107352717, ex);
+			}
+		}
+
+		private void ButtonFtpFolder_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				SessionBrowserForm browser = new SessionBrowserForm();
+				browser.sessionOptions = TrustVerifier.FtpOptions(this);
+				if (browser.ShowDialog() == DialogResult.OK)
+				{
+					TextBoxFtpFolder.Text = browser.selectedSessionName;
+				}
+			}
+			catch (Exception ex)
+			{
+				ShowError(107352718, 107352719, ex);
+			}
+		}
+
+		private void ButtonSftpFolder_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				SessionBrowserForm browser = new SessionBrowserForm();
+				browser.sessionOptions = TrustVerifier.Options(Protocol.Sftp, TextBoxSftpHost, NumericUpDownSftpPort, NumericUpDownSftpTimeout, TextBoxSftpUser, TextBoxSftpPassword);
+				if (browser.ShowDialog() == DialogResult.OK)
+				{
+					TextBoxSftpFolder.Text = browser.selectedSessionName;
+				}
+			}
+			catch (Exception ex)
+			{
+				ShowError(107352720, 107352721, ex);
+			}
+		}
+
+		private void ShowError(int logId, int messageId, Exception ex)
+		{
+			PathDefaults.atk(stringResolver(logId), ex);
+			MessageBox.Show(stringResolver(messageId) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+
 		/// <summary>
 		/// This runs once before the type is first used; every handler relies on stringResolver
 		/// being ready when it executes.

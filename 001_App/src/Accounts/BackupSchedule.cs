@@ -7,16 +7,28 @@ namespace Accounts {
 	/// </summary>
 	internal class BackupSchedule {
 		internal Profiles.ScheduleProfile Profile;
+		/// <summary>
+		/// The start date and time of a once, daily, weekly or monthly schedule.
+		/// </summary>
 		internal DateTime StartTime;
 		internal DateTime EndTime;
 		internal ActivationData.RetentionPolicy Retention;
-		internal int RetryCount;
-		internal Backup_Core.BackupScheduleInterval Interval;
-		internal int MaxRuns;
+		/// <summary>
+		/// Periodically: every RetryCount Interval units.
+		/// </summary>
+		internal int RetryCount = 1;
+		internal Backup_Core.BackupScheduleInterval Interval = Backup_Core.BackupScheduleInterval.Hours;
+		/// <summary>
+		/// Daily: every MaxRuns days; if Enabled, repeated every Priority FallbackInterval units within the day.
+		/// </summary>
+		internal int MaxRuns = 1;
 		internal bool Enabled;
-		internal int Priority;
-		internal Backup_Core.BackupScheduleInterval FallbackInterval;
-		internal int Offset;
+		internal int Priority = 1;
+		internal Backup_Core.BackupScheduleInterval FallbackInterval = Backup_Core.BackupScheduleInterval.Hours;
+		/// <summary>
+		/// Weekly: every Offset weeks on the WeeklyDays.
+		/// </summary>
+		internal int Offset = 1;
 		/// <summary>
 		/// Null until set, so readers must check it before iterating.
 		/// </summary>
@@ -28,6 +40,19 @@ namespace Accounts {
 		internal bool Compress;
 		internal bool Encrypt;
 		internal bool Verify;
+		/// <summary>
+		/// The schedule type: 0 once, 1 at an event, 2 periodically, 3 daily, 4 weekly, 5 monthly.
+		/// </summary>
+		internal int Type = 3;
+		/// <summary>
+		/// The event: 0 logon, 1 startup, 2 lock, 3 unlock, 4 idle.
+		/// </summary>
+		internal int Event;
+		/// <summary>
+		/// Monthly: the days (1-31) of the months (1-12).
+		/// </summary>
+		internal List<int> MonthlyDays = new List<int>();
+		internal List<int> MonthlyMonths = new List<int>();
 
 		public BackupSchedule(){}
 	}

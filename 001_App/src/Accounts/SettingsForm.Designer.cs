@@ -13,6 +13,8 @@ namespace Accounts
 
         private void SettingsForm_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Escape)
+                Close();
         }
 
         private void SettingsForm_Load(object sender, EventArgs e)

@@ -46,15 +46,19 @@ namespace AppCore
         internal static LicenseMode SyncState = LicenseMode.Free;
         /// <summary>Whether the schedule and guard use their own backup settings instead of the backup tab's.</summary>
         internal static bool IndividualBackupSettings;
+        /// <summary>Whether the documentation opens the local help file instead of the online help.</summary>
+        internal static bool UseLocalHelp;
         /// <summary>The user profile folder that is backed up.</summary>
         internal static string UserProfilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), PathConstants.ApplicationFolderName);
         internal static Email.LicenseDetails Repository = new Email.LicenseDetails { Prompts = new AssemblyGuard.TrialFlags() };
         internal static Profiles.BackupProfile PrimaryTransferQueue = NewProfile();
         internal static Profiles.BackupProfile SecondaryTransferQueue = NewProfile();
         internal static Profiles.BackupProfile GuardTransferQueue = NewProfile();
-        internal static UpdateInfo PrimaryWatcher = new UpdateInfo { FileName = "" };
-        internal static UpdateInfo SecondaryWatcher = new UpdateInfo { FileName = "" };
-        internal static LicensingRecords.LicenseRecord LastBackup = new LicensingRecords.LicenseRecord { Path = "" };
+        /// <summary>The text the main window reads as "no file": its hidden lookup, through the same stand-in.</summary>
+        internal static readonly string NoFile = SmartAssembly.HouseOfCards.Strings.GetString(107397490);
+        internal static UpdateInfo PrimaryWatcher = new UpdateInfo { FileName = NoFile };
+        internal static UpdateInfo SecondaryWatcher = new UpdateInfo { FileName = NoFile };
+        internal static LicensingRecords.LicenseRecord LastBackup = new LicensingRecords.LicenseRecord { Path = NoFile };
         internal static UpdateInfo ProtectedApplication = new UpdateInfo { Name = PathConstants.ApplicationFolderName, Publisher = PathConstants.ApplicationFolderName, IsMandatory = true };
 
         internal static Profiles.BackupProfile NewProfile()
@@ -62,7 +66,7 @@ namespace AppCore
             return new Profiles.BackupProfile
             {
                 DestinationPath = "",
-                JobName = "",
+                JobName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), PathConstants.ProductFolderName + " " + PathConstants.ApplicationFolderName),
                 Encryption = new Encryption.EncryptionOptions(),
                 Level = Ionic.Zlib.CompressionLevel.Default,
                 Notifications = new Email.EmailSettings { Port = 25, Timeout = 30 },
@@ -84,6 +88,8 @@ namespace AppCore
 
         internal static string GetHelpUrl(string culture)
         {
+            if (UseLocalHelp)
+                return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Help", culture, "index.html");
             return Resources.WebsiteLink + "help/" + culture + "/";
         }
 
@@ -107,12 +113,18 @@ namespace AppCore
             get { return Path.Combine(DataPath, "Settings.bin"); }
         }
 
+        /// <summary>The settings kept between runs, by field name, so a file from another version loads what it has.</summary>
+        private static readonly string[] SavedFields = { "ManifestPath", "Repository", "PrimaryTransferQueue", "SecondaryTransferQueue", "GuardTransferQueue", "PrimaryWatcher", "SecondaryWatcher", "LastBackup", "ProtectedApplication", "IndividualBackupSettings", "UserProfilePath", "UseLocalHelp", "PurchaseReminderDate" };
+
         internal static void Save()
         {
+            Dictionary<string, object> values = new Dictionary<string, object>();
+            foreach (string name in SavedFields)
+                values[name] = Field(name).GetValue(null);
             Directory.CreateDirectory(DataPath);
             using (FileStream stream = File.Create(SettingsFile))
             {
-                Formatter().Serialize(stream, new object[] { ManifestPath, SyncState, Repository, PrimaryTransferQueue, SecondaryTransferQueue, PrimaryWatcher, SecondaryWatcher, LastBackup, ProtectedApplication, GuardTransferQueue, IndividualBackupSettings, UserProfilePath });
+                Formatter().Serialize(stream, values);
             }
         }
 
@@ -124,22 +136,21 @@ namespace AppCore
                 IsFirstRun = true;
                 return;
             }
-            object[] saved;
+            Dictionary<string, object> values;
             using (FileStream stream = File.OpenRead(SettingsFile))
             {
-                saved = (object[])Formatter().Deserialize(stream);
+                values = (Dictionary<string, object>)Formatter().Deserialize(stream);
             }
-            ManifestPath = (string)saved[0];
-            Repository = (Email.LicenseDetails)saved[2];
-            PrimaryTransferQueue = (Profiles.BackupProfile)saved[3];
-            SecondaryTransferQueue = (Profiles.BackupProfile)saved[4];
-            PrimaryWatcher = (UpdateInfo)saved[5];
-            SecondaryWatcher = (UpdateInfo)saved[6];
-            LastBackup = (LicensingRecords.LicenseRecord)saved[7];
-            ProtectedApplication = (UpdateInfo)saved[8];
-            GuardTransferQueue = (Profiles.BackupProfile)saved[9];
-            IndividualBackupSettings = (bool)saved[10];
-            UserProfilePath = (string)saved[11];
+            foreach (KeyValuePair<string, object> value in values)
+            {
+                if (Array.IndexOf(SavedFields, value.Key) >= 0)
+                    Field(value.Key).SetValue(null, value.Value);
+            }
+        }
+
+        private static FieldInfo Field(string name)
+        {
+            return typeof(AppSettings).GetField(name, BindingFlags.Static | BindingFlags.NonPublic);
         }
 
         private static BinaryFormatter Formatter()
@@ -177,7 +188,16 @@ namespace AppCore
             public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector)
             {
                 foreach (FieldInfo field in Fields(obj.GetType()))
-                    field.SetValue(obj, info.GetValue(field.Name, field.FieldType));
+                {
+                    try
+                    {
+                        field.SetValue(obj, info.GetValue(field.Name, field.FieldType));
+                    }
+                    catch (SerializationException)
+                    {
+                        // A field the saved version did not have keeps its default.
+                    }
+                }
                 return obj;
             }
 

@@ -23,7 +23,7 @@ internal partial class CopyProgressForm : Form
     [global::System.Diagnostics.DebuggerStepThrough()]
     private void InitializeComponent()
     {
-        _BackgroundWorker1 = ((global::System.ComponentModel.BackgroundWorker)(new global::System.ComponentModel.BackgroundWorker()));
+        BackgroundWorker1 = ((global::System.ComponentModel.BackgroundWorker)(new global::System.ComponentModel.BackgroundWorker()));
         _ProgressBar1 = ((global::System.Windows.Forms.ProgressBar)(new global::System.Windows.Forms.ProgressBar()));
         SuspendLayout();
         // 

@@ -4,7 +4,9 @@ namespace AppCore
 {
     /// <summary>
     /// The program's resources. The images are blank placeholders of the size their names give;
-    /// the original pictures are not in the sources.
+    /// the original pictures are not in the sources. The status texts that the main window passes
+    /// through a Replace of a hidden lookup (which the string stand-in answers with a space) keep
+    /// their words apart with no-break spaces, so that they stay readable.
     /// </summary>
     internal static partial class Resources
     {
@@ -28,12 +30,12 @@ namespace AppCore
         internal const string StatusBarUnprotected = "Unprotected";
         internal const string StatusBarProtected = "Protected";
         internal const string StatusBarAtRisk = "At risk";
-        internal const string HomeStatusUnprotected = "No recent backup: the profile is not protected.";
-        internal const string HomeStatusPotentiallyUnprotected = "The last backup is older than a week.";
-        internal const string HomeStatusProtected = "The profile is protected.";
-        internal const string HomeStatusAtRiskFailed = "The last backup failed.";
-        internal const string HomeStatusAtRiskMissing = "The last backup file is missing.";
-        internal const string RecoveryWelcomeStatus = "Choose a backup file to recover.";
+        internal const string HomeStatusUnprotected = "No recent backup: the profile is not protected.";
+        internal const string HomeStatusPotentiallyUnprotected = "The last backup is older than a week.";
+        internal const string HomeStatusProtected = "The profile is protected.";
+        internal const string HomeStatusAtRiskFailed = "The last backup failed.";
+        internal const string HomeStatusAtRiskMissing = "The last backup file is missing.";
+        internal const string RecoveryWelcomeStatus = "Choose a backup file to recover.";
         internal const string AtLabel = "at";
         internal const string StringOn = "On";
         internal const string StringOff = "Off";

@@ -36,5 +36,6 @@ namespace Profiles
         internal WinSCP.SessionOptions ProtocolOptions;
         internal WinSCP.TransferOptions TransferSettings;
         internal string Notes;
+        internal bool Enabled;
     }
 }

@@ -1,13 +1,13 @@
 namespace BackupApp {
 	/// <summary>
-	/// Only Note can be reached from outside; price defaults to 0m.
+	/// One product line of the shop: its code, title, description, price and the price's unit.
 	/// </summary>
 	internal class InvoiceLine {
-		string code;
-		string title;
-		string description;
-		string unit;
-		decimal price;
+		internal string code;
+		internal string title;
+		internal string description;
+		internal string unit;
+		internal decimal price;
 		internal string Note;
 	}
 }

@@ -354,7 +354,7 @@ namespace Encryption
     [AccessedThroughProperty("CheckBoxRetentionCleanupReserveCopies")]
     private CheckBox _CheckBoxRetentionCleanupReserveCopies;
     private SftpTarget sftpTarget;
-    private bool loaded;
+    internal bool loaded;
     internal BackupProfile backupOptions;
     internal Backup_Core.GeneralSetting generalSettings;
     internal h.LicenseInfo appConfiguration;

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using BackupApp;
 
 namespace ErrorReporting
@@ -7,10 +8,16 @@ namespace ErrorReporting
     {
         internal static void MinimizeToTray(MainForm form)
         {
+            form.Hide();
+            form.NotifyIconMinimizeToTray.Visible = true;
         }
 
         internal static void RestoreFromTray(MainForm form)
         {
+            form.Show();
+            form.WindowState = FormWindowState.Normal;
+            form.Activate();
+            form.NotifyIconMinimizeToTray.Visible = false;
         }
     }
 }

@@ -112,9 +112,9 @@ internal partial class FileTransferForm : Form
         components = new global::System.ComponentModel.Container();
         var resources = new global::System.ComponentModel.ComponentResourceManager(typeof(FileTransferForm));
         _ProgressBar1 = ((global::System.Windows.Forms.ProgressBar)(new global::System.Windows.Forms.ProgressBar()));
-        _BackgroundWorker1 = ((global::System.ComponentModel.BackgroundWorker)(new global::System.ComponentModel.BackgroundWorker()));
+        BackgroundWorker1 = ((global::System.ComponentModel.BackgroundWorker)(new global::System.ComponentModel.BackgroundWorker()));
         _GroupBoxProgress = ((global::System.Windows.Forms.GroupBox)(new global::System.Windows.Forms.GroupBox()));
-        _CheckBoxPause = ((global::System.Windows.Forms.CheckBox)(new global::System.Windows.Forms.CheckBox()));
+        CheckBoxPause = ((global::System.Windows.Forms.CheckBox)(new global::System.Windows.Forms.CheckBox()));
         _ToolTip1 = ((global::System.Windows.Forms.ToolTip)(new global::System.Windows.Forms.ToolTip(components)));
         _ButtonOpen = ((global::System.Windows.Forms.Button)(new global::System.Windows.Forms.Button()));
         _GroupBoxProgress.SuspendLayout();

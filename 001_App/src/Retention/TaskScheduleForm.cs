@@ -150,8 +150,8 @@ namespace Retention
         }
 
         /// <summary>
-        /// Each change goes straight into the job's schedule, and there is no separate save step in
-        /// this form. The catch keeps an exception from escaping the event.
+        /// Each change goes straight into the job's schedule; OK then registers the task. The catch
+        /// keeps an exception from escaping the event.
         /// </summary>
         private void CheckBoxWeeklySunday_CheckedChanged(object sender, EventArgs e)
         {
@@ -174,6 +174,30 @@ namespace Retention
             catch (Exception ex)
             {
                 ShowError(107381062, 107381021, ex);
+            }
+        }
+
+        /// <summary>The weekday boxes from Sunday to Saturday.</summary>
+        private CheckBox[] WeekdayBoxes
+        {
+            get { return new[] { CheckBoxWeeklySunday, CheckBoxWeeklyMonday, CheckBoxWeeklyTuesday, CheckBoxWeeklyWednesday, CheckBoxWeeklyThursday, CheckBoxWeeklyFriday, CheckBoxWeeklySaturday }; }
+        }
+
+        /// <summary>Monday to Saturday, as Sunday's box does.</summary>
+        private void CheckBoxWeekday_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                FileSource day = (FileSource)Array.IndexOf(WeekdayBoxes, sender);
+                AppSettings.SecondaryTransferQueue.Schedule.WeeklyDays.Remove(day);
+                if (((CheckBox)sender).Checked)
+                {
+                    AppSettings.SecondaryTransferQueue.Schedule.WeeklyDays.Add(day);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowError(107381053, 107381012, ex);
             }
         }
 
@@ -265,6 +289,143 @@ namespace Retention
             catch (Exception ex)
             {
                 ShowError(107380900, 107381371, ex);
+            }
+        }
+
+        private RadioButton[] TypeButtons
+        {
+            get { return new[] { RadioButton2, RadioButton3, RadioButton4, RadioButton5, RadioButton6, RadioButton7 }; }
+        }
+
+        private RadioButton[] EventButtons
+        {
+            get { return new[] { RadioButtonEventLogon, RadioButtonEventStartup, RadioButtonEventLock, RadioButtonEventUnlock, RadioButtonEventIdle }; }
+        }
+
+        /// <summary>The date and time pickers of the once, daily, weekly and monthly pages, in pairs.</summary>
+        private DateTimePicker[] StartPickers
+        {
+            get { return new[] { DateTimePickerOnceDate, DateTimePickerOnceTime, DateTimePickerDailyDate, DateTimePickerDailyTime, DateTimePickerWeeklyDate, DateTimePickerWeeklyTime, DateTimePickerMonthlyDate, DateTimePickerMonthlyTime }; }
+        }
+
+        /// <summary>The type buttons show the type's page (the first page is shown while none is chosen).</summary>
+        private void RadioButtonType_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (((RadioButton)sender).Checked)
+                {
+                    AppSettings.SecondaryTransferQueue.Schedule.Type = Array.IndexOf(TypeButtons, sender);
+                    TabControl1.SelectedIndex = AppSettings.SecondaryTransferQueue.Schedule.Type + 1;
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowError(107380999, 107380958, ex);
+            }
+        }
+
+        private void RadioButtonEvent_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (((RadioButton)sender).Checked)
+                {
+                    AppSettings.SecondaryTransferQueue.Schedule.Event = Array.IndexOf(EventButtons, sender);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowError(107380990, 107380949, ex);
+            }
+        }
+
+        /// <summary>A page's date and time together make the start.</summary>
+        private void DateTimePickerStart_ValueChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                int date = Array.IndexOf(StartPickers, sender) / 2 * 2;
+                AppSettings.SecondaryTransferQueue.Schedule.StartTime = StartPickers[date].Value.Date + StartPickers[date + 1].Value.TimeOfDay;
+            }
+            catch (Exception ex)
+            {
+                ShowError(107380981, 107380940, ex);
+            }
+        }
+
+        /// <summary>The periodic count and unit, the daily day count and repetition, the weekly week count.</summary>
+        private void ScheduleCounts_Changed(object sender, EventArgs e)
+        {
+            try
+            {
+                Accounts.BackupSchedule schedule = AppSettings.SecondaryTransferQueue.Schedule;
+                schedule.RetryCount = (int)NumericUpDownPeriodicallyValue.Value;
+                schedule.Interval = (Backup_Core.BackupScheduleInterval)ComboBoxPeriodicallyInterval.SelectedIndex;
+                schedule.MaxRuns = RadioButtonDailyEveryDays.Checked ? (int)NumericUpDownEveryDays.Value : 1;
+                schedule.Enabled = CheckBoxDailyRunEvery.Checked;
+                schedule.Priority = (int)NumericUpDownDailyRunEveryValue.Value;
+                schedule.FallbackInterval = (Backup_Core.BackupScheduleInterval)ComboBoxDailyRunEveryInterval.SelectedIndex;
+                schedule.Offset = (int)NumericUpDownWeeklyEveryWeeks.Value;
+            }
+            catch (Exception ex)
+            {
+                ShowError(107380972, 107380931, ex);
+            }
+        }
+
+        private void CheckedListBoxMonthlyMonths_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            try
+            {
+                AppSettings.SecondaryTransferQueue.Schedule.MonthlyMonths.Remove(e.Index + 1);
+                if (e.NewValue == CheckState.Checked)
+                {
+                    AppSettings.SecondaryTransferQueue.Schedule.MonthlyMonths.Add(e.Index + 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowError(107380909, 107380868, ex);
+            }
+        }
+
+        private void CheckedListBoxMonthlyDays_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            try
+            {
+                AppSettings.SecondaryTransferQueue.Schedule.MonthlyDays.Remove(e.Index + 1);
+                if (e.NewValue == CheckState.Checked)
+                {
+                    AppSettings.SecondaryTransferQueue.Schedule.MonthlyDays.Add(e.Index + 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowError(107380900, 107380859, ex);
+            }
+        }
+
+        /// <summary>
+        /// OK registers (or updates) the schedule's task, keeps the settings and, when asked, starts
+        /// the backup at once.
+        /// </summary>
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                TrustVerifier.RegisterScheduleTask();
+                AppSettings.Save();
+                AppSettings.ScheduleStatusChanged = true;
+                if (CheckBoxRunNow.Checked)
+                {
+                    TrustVerifier.StartTaskProgram(BackupApp.Program.TaskArgument);
+                }
+                Close();
+            }
+            catch (Exception ex)
+            {
+                ShowError(107380891, 107380850, ex);
             }
         }
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace App.Purchase {
 	/// <summary>
-	/// All fields are private and this class exposes no members, so they keep their defaults.
+	/// An invoice of the shop; its product lines are what the purchase reminder offers.
 	/// </summary>
 	internal class InvoiceRecord {
 		string invoiceNumber;
@@ -12,7 +12,7 @@ namespace App.Purchase {
 		/// <summary>
 		/// The lines list is null until created.
 		/// </summary>
-		List<BackupApp.InvoiceLine> lines;
+		internal List<BackupApp.InvoiceLine> lines;
 		string firstName;
 		string lastName;
 		string company;

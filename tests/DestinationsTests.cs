@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using About;
+using ErrorReporting;
+using h;
+using Profiles;
+using Xunit;
+
+namespace BackupApp.Tests
+{
+    public class DestinationsTests
+    {
+        private static string NewFolder()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        [Fact]
+        public void LocalTabAllowsOkOnlyWithANameAndAnExistingFolder()
+        {
+            using (ConnectionEditorForm form = new ConnectionEditorForm())
+            {
+                form.TextBoxLocalPath.Text = NewFolder();
+                Assert.False(form.ButtonOk.Enabled);
+                form.TextBoxLocalName.Text = "Copy";
+                Assert.True(form.ButtonOk.Enabled);
+                form.TextBoxLocalPath.Text = Path.Combine(form.TextBoxLocalPath.Text, "missing");
+                Assert.False(form.ButtonOk.Enabled);
+            }
+        }
+
+        [Fact]
+        public void RemoteTabsAllowOkOnlyWithNameHostUserAndFolder()
+        {
+            using (ConnectionEditorForm f = new ConnectionEditorForm())
+            {
+                foreach (var tab in new[]
+                {
+                    new[] { f.TextBoxFtpName, f.TextBoxFtpHost, f.TextBoxFtpUser, f.TextBoxFtpFolder },
+                    new[] { f.TextBoxSftpName, f.TextBoxSftpHost, f.TextBoxSftpUser, f.TextBoxSftpFolder },
+                    new[] { f.TextBoxScpName, f.TextBoxScpHost, f.TextBoxScpUser, f.TextBoxScpFolder },
+                    new[] { f.TextBoxWebdavName, f.TextBoxWebdavHost, f.TextBoxWebdavUser, f.TextBoxWebdavFolder }
+                })
+                {
+                    tab[3].Text = "/backup";
+                    for (int i = 0; i < 3; i++)
+                    {
+                        Assert.False(f.ButtonOk.Enabled);
+                        tab[i].Text = "x";
+                    }
+                    Assert.True(f.ButtonOk.Enabled);
+                    tab[3].Text = " ";
+                    Assert.False(f.ButtonOk.Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void OkOnAFilledLocalTabAddsTheTargetToTheSettingsProfile()
+        {
+            BackupProfile profile = AppCore.AppSettings.NewProfile();
+            t.am.Forms.BackupSettings.backupOptions = profile;
+            string folder = NewFolder();
+            ConnectionEditorForm form = new ConnectionEditorForm { selectedMode = SessionHandle.Local };
+            form.Show();
+            form.TextBoxLocalName.Text = "Copy";
+            form.TextBoxLocalPath.Text = folder;
+            form.ButtonOk.PerformClick();
+
+            SftpTarget target = Assert.Single(profile.Targets);
+            Assert.Equal("Copy", target.TargetName);
+            Assert.Equal(folder, target.LocalPath);
+            Assert.Equal(SessionHandle.Local, target.Connection);
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void CopyToALocalTargetCopiesTheArchiveIntoItsFolder()
+        {
+            string archive = Path.Combine(NewFolder(), "backup.zip");
+            File.WriteAllText(archive, "archive");
+            string folder = NewFolder();
+
+            TrustVerifier.CopyToTarget(new SftpTarget { Connection = SessionHandle.Network, LocalPath = folder }, archive);
+
+            Assert.Equal("archive", File.ReadAllText(Path.Combine(folder, "backup.zip")));
+        }
+
+        [Fact]
+        public void WebdavAddressGivesItsHostAndPutsItsPortInThePortBox()
+        {
+            using (ConnectionEditorForm form = new ConnectionEditorForm())
+            {
+                Assert.Equal("dav.example.com", TrustVerifier.dzv("dav.example.com/remote/dav", form));
+                Assert.Equal(0m, form.NumericUpDownWebdavPort.Value);
+                Assert.Equal("127.0.0.1", TrustVerifier.dzv("http://127.0.0.1:8080/dav/x", form));
+                Assert.Equal(8080m, form.NumericUpDownWebdavPort.Value);
+            }
+        }
+    }
+}
