@@ -1,38 +1,23 @@
-// Stand-in for the vendor's update server. It answers on this machine, at the address the program's
-// setting gives, with the release list kept in a file, one release a line: version|yyyy-MM-dd|notes.
-// Without that file it answers with the program's own version, that is: no update.
+// Stand-in for the vendor's update server, which cannot be reached here. The program asks the address
+// in AppSettings.UpdateServerAddress for the release list; in place of the HTTP exchange it calls this
+// plain class with that address. It answers with the list kept in the file AppSettings.ReleaseListPath
+// points at, one release a line: version|yyyy-MM-dd|notes; without that file, with this program's own
+// version, that is: no update. Any other address fails as an unreachable server does.
 using System;
 using System.IO;
 using System.Net;
-using System.Text;
 
 namespace UpdateService
 {
     internal static class UpdateServer
     {
-        private static HttpListener listener;
-        private static string releaseList;
+        internal const string Address = "http://localhost:8087/releases/";
 
-        /// <summary>Starts answering at the address (once); every call sets the file the list is read from.</summary>
-        internal static void Start(string address, string releaseListPath)
+        internal static string Get(string address, string releaseListPath)
         {
-            releaseList = releaseListPath;
-            if (listener != null)
-                return;
-            listener = new HttpListener();
-            listener.Prefixes.Add(address);
-            listener.Start();
-            listener.BeginGetContext(Answer, null);
-        }
-
-        private static void Answer(IAsyncResult result)
-        {
-            HttpListenerContext context = listener.EndGetContext(result);
-            listener.BeginGetContext(Answer, null);
-            string text = File.Exists(releaseList) ? File.ReadAllText(releaseList) : typeof(UpdateServer).Assembly.GetName().Version + "|" + DateTime.Today.ToString("yyyy-MM-dd") + "|Current release";
-            byte[] body = Encoding.UTF8.GetBytes(text);
-            context.Response.OutputStream.Write(body, 0, body.Length);
-            context.Response.Close();
+            if (address != Address)
+                throw new WebException("Unable to connect to the remote server " + address, WebExceptionStatus.ConnectFailure);
+            return File.Exists(releaseListPath) ? File.ReadAllText(releaseListPath) : typeof(UpdateServer).Assembly.GetName().Version + "|" + DateTime.Today.ToString("yyyy-MM-dd") + "|Current release";
         }
     }
 }

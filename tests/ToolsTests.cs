@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using AppCore;
 using ErrorReporting;
@@ -87,10 +85,6 @@ namespace BackupApp.Tests
         [Fact]
         public void TheUpdateCheckFindsOnlyAReleaseNewerThanTheProgram()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            AppSettings.UpdateServerAddress = "http://localhost:" + ((IPEndPoint)free.LocalEndpoint).Port + "/releases/";
-            free.Stop();
             AppSettings.ReleaseListPath = Path.Combine(NewFolder(), "Releases.txt");
 
             DoWorkEventArgs e = new DoWorkEventArgs(null);

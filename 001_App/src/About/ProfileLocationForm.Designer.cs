@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Runtime.CompilerServices;
@@ -25,18 +24,8 @@ namespace About
         internal virtual RadioButton RadioButtonCopyNo { get { return _RadioButtonCopyNo; } set { _RadioButtonCopyNo = value; } }
         internal virtual Label LabelSeparator { get { return _LabelSeparator; } set { _LabelSeparator = value; } }
 
-        internal virtual PictureBox PictureBoxCreateNow
-        {
-            get { return _PictureBoxCreateNow; }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                EventHandler handler = LinkLabelCreateNow_Click;
-                if (_PictureBoxCreateNow != null) _PictureBoxCreateNow.Click -= handler;
-                _PictureBoxCreateNow = value;
-                if (_PictureBoxCreateNow != null) _PictureBoxCreateNow.Click += handler;
-            }
-        }
+        internal virtual PictureBox PictureBoxCreateNow { get { return _PictureBoxCreateNow; } set { _PictureBoxCreateNow = value; } }
+        internal virtual PictureBox PictureBoxLocation { get { return _PictureBoxLocation; } set { _PictureBoxLocation = value; } }
 
         internal virtual LinkLabel LinkLabelCreateNow
         {
@@ -48,19 +37,6 @@ namespace About
                 if (_LinkLabelCreateNow != null) _LinkLabelCreateNow.Click -= handler;
                 _LinkLabelCreateNow = value;
                 if (_LinkLabelCreateNow != null) _LinkLabelCreateNow.Click += handler;
-            }
-        }
-
-        internal virtual PictureBox PictureBoxLocation
-        {
-            get { return _PictureBoxLocation; }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                EventHandler handler = LinkLabelLocation_Click;
-                if (_PictureBoxLocation != null) _PictureBoxLocation.Click -= handler;
-                _PictureBoxLocation = value;
-                if (_PictureBoxLocation != null) _PictureBoxLocation.Click += handler;
             }
         }
 
@@ -99,7 +75,6 @@ namespace About
             SuspendLayout();
             TextBoxLocation.Location = new Point(10, 22);
             TextBoxLocation.Size = new Size(300, 23);
-            PictureBoxLocation.BackgroundImage = new Bitmap(16, 16);
             PictureBoxLocation.Location = new Point(318, 25);
             PictureBoxLocation.Size = new Size(16, 16);
             LinkLabelLocation.Location = new Point(338, 25);
@@ -109,7 +84,6 @@ namespace About
             GroupBoxLocation.Location = new Point(12, 12);
             GroupBoxLocation.Size = new Size(430, 56);
             GroupBoxLocation.Text = "Where the portable profile goes";
-            PictureBoxCopyProfile.BackgroundImage = new Bitmap(16, 16);
             PictureBoxCopyProfile.Location = new Point(10, 24);
             PictureBoxCopyProfile.Size = new Size(16, 16);
             LabelCopyProfile.Location = new Point(32, 24);
@@ -126,7 +100,6 @@ namespace About
             GroupBoxCopyProfile.Location = new Point(12, 74);
             GroupBoxCopyProfile.Size = new Size(430, 52);
             GroupBoxCopyProfile.Text = "Copy profile";
-            PictureBoxCreateNow.BackgroundImage = new Bitmap(16, 16);
             PictureBoxCreateNow.Location = new Point(10, 24);
             PictureBoxCreateNow.Size = new Size(16, 16);
             LinkLabelCreateNow.Location = new Point(32, 24);
@@ -187,7 +160,6 @@ namespace About
                 TextBoxLocation.Text = FolderBrowserDialog1.SelectedPath;
         }
 
-        /// <summary>Creates the portable profile at the chosen place, copying the current one when asked, and uses it.</summary>
         private void LinkLabelCreateNow_Click(object sender, EventArgs e)
         {
             try

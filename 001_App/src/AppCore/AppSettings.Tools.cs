@@ -6,7 +6,7 @@ namespace AppCore
     internal sealed partial class AppSettings
     {
         /// <summary>Where the vendor's update server answers (a stand-in on this machine) and the release list it serves.</summary>
-        internal static string UpdateServerAddress = "http://localhost:8087/releases/";
+        internal static string UpdateServerAddress = UpdateService.UpdateServer.Address;
         internal static string ReleaseListPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Releases.txt");
         /// <summary>The data folder at its default place; a data folder moved elsewhere is noted there in DataPath.txt.</summary>
         internal static string DefaultDataPath;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
-using System.Net;
 using System.Windows.Forms;
 using App.Logging;
 using AppCore;
@@ -20,14 +19,7 @@ namespace ErrorReporting
 
         internal static void EnablePortableMode(MainForm form)
         {
-            try
-            {
-                new About.ProfileLocationForm().ShowDialog(form);
-            }
-            catch (Exception e)
-            {
-                ToolError("EnablePortableMode", e);
-            }
+            new About.ProfileLocationForm().ShowDialog(form);
         }
 
         internal static void SetDataPath(MainForm form)
@@ -63,7 +55,7 @@ namespace ErrorReporting
             File.WriteAllText(AppSettings.DataPathNote, target);
         }
 
-        /// <summary>The protected application's profile folders: those named after its folder (Profile, Profile 2, ...) beside the chosen one, and the chosen one.</summary>
+        /// <summary>The application's profile folders: those named like its folder (Profile, Profile 2...) beside the chosen one, and that one.</summary>
         internal static List<string> ListUserProfiles()
         {
             List<string> profiles = new List<string>();
@@ -75,7 +67,6 @@ namespace ErrorReporting
             return profiles;
         }
 
-        /// <summary>Makes the folder the profile that is backed up, and saves the choice.</summary>
         internal static void SelectUserProfile(string path)
         {
             AppSettings.UserProfilePath = path;
@@ -87,9 +78,7 @@ namespace ErrorReporting
             try
             {
                 string path = AppSettings.UserProfilePath;
-                if (!Directory.Exists(path))
-                    MessageBox.Show("The profile folder " + path + " does not exist.", form.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                else if (MessageBox.Show("Delete the profile " + path + " and all its files?", form.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                if (MessageBox.Show("Delete the profile " + path + " and all its files?", form.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
                     ProgressForm progress = new ProgressForm();
                     progress.Text = "Deleting the profile";
@@ -119,11 +108,10 @@ namespace ErrorReporting
             }
         }
 
-        /// <summary>Puts the saved settings and records back to their defaults; the licence record stays.</summary>
+        /// <summary>Puts the saved settings and records back to their defaults; the licence record and the purchase reminder stay.</summary>
         internal static void ResetSettings()
         {
             Email.LicenseDetails licence = AppSettings.Repository;
-            File.Delete(AppSettings.SettingsFile);
             AppSettings.ManifestPath = "";
             AppSettings.Repository = new Email.LicenseDetails { Prompts = new AssemblyGuard.TrialFlags(), Attempts = licence.Attempts, Expiry = licence.Expiry, LastCheck = licence.LastCheck, Plan = licence.Plan, Tier = licence.Tier };
             AppSettings.PrimaryTransferQueue = AppSettings.NewProfile();
@@ -134,6 +122,7 @@ namespace ErrorReporting
             AppSettings.LastBackup = new LicensingRecords.LicenseRecord { Path = "" };
             AppSettings.ProtectedApplication = new UpdateInfo { Name = AppSettings.PathConstants.ApplicationFolderName, Publisher = AppSettings.PathConstants.ApplicationFolderName, IsMandatory = true };
             AppSettings.IndividualBackupSettings = false;
+            AppSettings.UseLocalHelp = false;
             AppSettings.UserProfilePath = AppSettings.DefaultUserProfilePath;
             AppSettings.Save();
         }
@@ -175,18 +164,13 @@ namespace ErrorReporting
             }
         }
 
-        /// <summary>Asks the update server for its release list (the result).</summary>
         internal static void UpdateCheck_DoWork(MainForm form, DoWorkEventArgs e)
         {
-            UpdateService.UpdateServer.Start(AppSettings.UpdateServerAddress, AppSettings.ReleaseListPath);
             List<UpdateInfo> releases = new List<UpdateInfo>();
-            using (WebClient client = new WebClient())
+            foreach (string line in UpdateService.UpdateServer.Get(AppSettings.UpdateServerAddress, AppSettings.ReleaseListPath).Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                foreach (string line in client.DownloadString(AppSettings.UpdateServerAddress).Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
-                {
-                    string[] parts = line.Split('|');
-                    releases.Add(new UpdateInfo { Version = parts[0], ReleasedTicks = DateTime.Parse(parts[1], CultureInfo.InvariantCulture).Ticks, ReleaseNotes = parts[2] });
-                }
+                string[] parts = line.Split('|');
+                releases.Add(new UpdateInfo { Version = parts[0], ReleasedTicks = DateTime.Parse(parts[1], CultureInfo.InvariantCulture).Ticks, ReleaseNotes = parts[2] });
             }
             e.Result = releases;
         }
@@ -241,7 +225,6 @@ namespace ErrorReporting
             }
         }
 
-        /// <summary>Logs a tool's error and tells it.</summary>
         internal static void ToolError(string place, Exception e)
         {
             PathDefaults.WriteLog(place, e);

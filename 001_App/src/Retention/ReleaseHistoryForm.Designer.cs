@@ -11,7 +11,6 @@ namespace Retention
 {
     internal partial class ReleaseHistoryForm
     {
-        /// <summary>The releases the update server lists.</summary>
         internal List<UpdateInfo> Releases;
 
         internal virtual ListView ListView1 { get { return _ListView1; } set { _ListView1 = value; } }

@@ -15,7 +15,6 @@ namespace App.Controls
         internal virtual Label Label2 { get { return _Label2; } set { _Label2 = value; } }
         internal virtual Label Label6 { get { return _Label6; } set { _Label6 = value; } }
         internal virtual Label Label7 { get { return _Label7; } set { _Label7 = value; } }
-        internal virtual PictureBox PictureBox1 { get { return _PictureBox1; } set { _PictureBox1 = value; } }
         internal virtual ToolTip ToolTip1 { get { return _ToolTip1; } set { _ToolTip1 = value; } }
         internal virtual TextBox TextBox1 { get { return _TextBox1; } set { _TextBox1 = value; } }
         internal virtual FolderBrowserDialog FolderBrowserDialog1 { get { return _FolderBrowserDialog1; } set { _FolderBrowserDialog1 = value; } }
@@ -88,7 +87,6 @@ namespace App.Controls
         private void InitializeComponent()
         {
             components = new Container();
-            PictureBox1 = new PictureBox();
             Label1 = new Label();
             Label2 = new Label();
             Label6 = new Label();
@@ -102,14 +100,12 @@ namespace App.Controls
             ToolTip1 = new ToolTip(components);
             FolderBrowserDialog1 = new FolderBrowserDialog();
             SuspendLayout();
-            PictureBox1.Location = new Point(12, 12);
-            PictureBox1.Size = new Size(48, 48);
             Label1.Font = new Font(Font, FontStyle.Bold);
-            Label1.Location = new Point(70, 12);
-            Label1.Size = new Size(338, 18);
+            Label1.Location = new Point(12, 12);
+            Label1.Size = new Size(396, 18);
             Label1.Text = "User profile";
-            Label2.Location = new Point(70, 34);
-            Label2.Size = new Size(338, 30);
+            Label2.Location = new Point(12, 34);
+            Label2.Size = new Size(396, 30);
             Label2.Text = "Choose the profile that the backup saves.";
             Label6.Location = new Point(12, 80);
             Label6.Size = new Size(72, 18);
@@ -140,7 +136,7 @@ namespace App.Controls
             Button2.Text = "Cancel";
             AcceptButton = Button1;
             ClientSize = new Size(420, 231);
-            Controls.AddRange(new Control[] { PictureBox1, Label1, Label2, Label6, ComboBox1, Label7, TextBox1, ButtonOpenLocation, ButtonDefaultLocation, Button1, Button2 });
+            Controls.AddRange(new Control[] { Label1, Label2, Label6, ComboBox1, Label7, TextBox1, ButtonOpenLocation, ButtonDefaultLocation, Button1, Button2 });
             FormBorderStyle = FormBorderStyle.FixedDialog;
             KeyPreview = true;
             MaximizeBox = false;
@@ -163,7 +159,6 @@ namespace App.Controls
                 Close();
         }
 
-        /// <summary>Lists the application's profile folders and selects the one that is backed up.</summary>
         private void OptionsForm_Load(object sender, EventArgs e)
         {
             try
@@ -178,7 +173,6 @@ namespace App.Controls
             }
         }
 
-        /// <summary>Selects the folder in the list, adding it when it is not there.</summary>
         private void SelectLocation(string path)
         {
             foreach (DirectoryInfo folder in ComboBox1.Items)

@@ -16,7 +16,6 @@ namespace App.Logging
         internal virtual ProgressBar ProgressBar1 { get { return _ProgressBar1; } set { _ProgressBar1 = value; } }
         internal virtual TextBox TextBoxLog { get { return _TextBoxLog; } set { _TextBoxLog = value; } }
         internal virtual GroupBox GroupBoxProgress { get { return _GroupBoxProgress; } set { _GroupBoxProgress = value; } }
-        internal virtual ToolTip ToolTip1 { get { return _ToolTip1; } set { _ToolTip1 = value; } }
 
         internal virtual BackgroundWorker BackgroundWorker1
         {
@@ -71,13 +70,11 @@ namespace App.Logging
 
         private void InitializeComponent()
         {
-            components = new Container();
             ProgressBar1 = new ProgressBar();
             TextBoxLog = new TextBox();
             BackgroundWorker1 = new BackgroundWorker();
             GroupBoxProgress = new GroupBox();
             CheckBoxPause = new CheckBox();
-            ToolTip1 = new ToolTip(components);
             ButtonRun = new Button();
             GroupBoxProgress.SuspendLayout();
             SuspendLayout();
@@ -86,7 +83,6 @@ namespace App.Logging
             CheckBoxPause.Location = new Point(400, 19);
             CheckBoxPause.Size = new Size(60, 20);
             CheckBoxPause.Text = "Pause";
-            ToolTip1.SetToolTip(CheckBoxPause, "Pause the test");
             GroupBoxProgress.Controls.Add(ProgressBar1);
             GroupBoxProgress.Controls.Add(CheckBoxPause);
             GroupBoxProgress.Location = new Point(7, 8);
@@ -100,7 +96,6 @@ namespace App.Logging
             ButtonRun.Location = new Point(402, 292);
             ButtonRun.Size = new Size(75, 25);
             ButtonRun.Text = "Run";
-            ToolTip1.SetToolTip(ButtonRun, "Read every file of the backup");
             ClientSize = new Size(484, 325);
             Controls.AddRange(new Control[] { GroupBoxProgress, TextBoxLog, ButtonRun });
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -118,7 +113,6 @@ namespace App.Logging
         {
         }
 
-        /// <summary>A close during the run stops it; the form closes when it has.</summary>
         private void RunLogForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (isRunning)
@@ -140,7 +134,6 @@ namespace App.Logging
                 Log("Backup: " + archive.ArchiveName);
         }
 
-        /// <summary>Asks the password of an encrypted backup, then reads every entry in the background.</summary>
         private void ButtonRun_Click(object sender, EventArgs e)
         {
             try
