@@ -44,16 +44,16 @@ namespace BackupApp.Tests
         public void EachScheduleTypeGivesItsTriggerAndNextRunTime()
         {
             DateTime now = DateTime.Now, past = DateTime.Today.AddDays(-4).AddHours(2);
-            Assert.Equal(DateTime.Today.AddDays(2).AddHours(2), NextRun(s => { s.Type = 0; s.StartTime = DateTime.Today.AddDays(2).AddHours(2); }));
+            Assert.Equal(DateTime.Today.AddDays(2).AddHours(2), NextRun(s => { s.Profile = Profiles.ScheduleProfile.Once; s.StartTime = DateTime.Today.AddDays(2).AddHours(2); }));
             // every 3 days from 4 days ago: yesterday, then the day after tomorrow
-            Assert.Equal(DateTime.Today.AddDays(2).AddHours(2), NextRun(s => { s.Type = 3; s.MaxRuns = 3; s.StartTime = past; }));
+            Assert.Equal(DateTime.Today.AddDays(2).AddHours(2), NextRun(s => { s.Profile = Profiles.ScheduleProfile.Daily; s.MaxRuns = 3; s.StartTime = past; }));
             Assert.Equal(FirstAfter(now, d => d.DayOfWeek == DayOfWeek.Monday || d.DayOfWeek == DayOfWeek.Friday),
-                NextRun(s => { s.Type = 4; s.WeeklyDays.AddRange(new[] { Retention.FileSource.Monday, Retention.FileSource.Friday }); s.StartTime = past; }));
+                NextRun(s => { s.Profile = Profiles.ScheduleProfile.Weekly; s.WeeklyDays.AddRange(new[] { Retention.FileSource.Monday, Retention.FileSource.Friday }); s.StartTime = past; }));
             Assert.Equal(FirstAfter(now, d => d.Day == 1 || d.Day == 15),
-                NextRun(s => { s.Type = 5; s.MonthlyMonths.AddRange(Enumerable.Range(1, 12)); s.MonthlyDays.AddRange(new[] { 1, 15 }); s.StartTime = past; }));
-            DateTime periodic = NextRun(s => { s.Type = 2; s.RetryCount = 2; s.Interval = Backup_Core.BackupScheduleInterval.Hours; });
+                NextRun(s => { s.Profile = Profiles.ScheduleProfile.Monthly; s.MonthlyMonths.AddRange(Enumerable.Range(1, 12)); s.MonthlyDays.AddRange(new[] { 1, 15 }); s.StartTime = past; }));
+            DateTime periodic = NextRun(s => { s.Profile = Profiles.ScheduleProfile.Periodically; s.RetryCount = 2; s.Interval = Backup_Core.BackupScheduleInterval.Hours; });
             Assert.InRange(periodic, now.AddHours(2), DateTime.Now.AddHours(2));
-            Assert.Equal(DateTime.MinValue, NextRun(s => { s.Type = 1; s.Event = 0; }));
+            Assert.Equal(DateTime.MinValue, NextRun(s => { s.Profile = Profiles.ScheduleProfile.Event; s.Retention = ActivationData.RetentionPolicy.Logon; }));
         }
 
         [Fact]

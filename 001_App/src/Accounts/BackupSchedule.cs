@@ -6,7 +6,7 @@ namespace Accounts {
 	/// One schedule entry; Sources starts as null and must be assigned before items are added.
 	/// </summary>
 	internal class BackupSchedule {
-		internal Profiles.ScheduleProfile Profile;
+		internal Profiles.ScheduleProfile Profile = Profiles.ScheduleProfile.Daily;
 		/// <summary>
 		/// The start date and time of a once, daily, weekly or monthly schedule.
 		/// </summary>
@@ -40,14 +40,6 @@ namespace Accounts {
 		internal bool Compress;
 		internal bool Encrypt;
 		internal bool Verify;
-		/// <summary>
-		/// The schedule type: 0 once, 1 at an event, 2 periodically, 3 daily, 4 weekly, 5 monthly.
-		/// </summary>
-		internal int Type = 3;
-		/// <summary>
-		/// The event: 0 logon, 1 startup, 2 lock, 3 unlock, 4 idle.
-		/// </summary>
-		internal int Event;
 		/// <summary>
 		/// Monthly: the days (1-31) of the months (1-12).
 		/// </summary>

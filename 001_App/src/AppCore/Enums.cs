@@ -42,9 +42,8 @@ namespace Profiles
 {
     internal enum ViewLayout { Never, WhenMinimizing, InsteadOfClosing }
 
-    internal class ScheduleProfile
-    {
-    }
+    /// <summary>The kind of schedule, in the order of the schedule editor's type buttons.</summary>
+    internal enum ScheduleProfile { Once, Event, Periodically, Daily, Weekly, Monthly }
 }
 
 namespace Retention
@@ -54,9 +53,8 @@ namespace Retention
 
 namespace ActivationData
 {
-    internal class RetentionPolicy
-    {
-    }
+    /// <summary>The event that starts an event schedule.</summary>
+    internal enum RetentionPolicy { Logon, Startup, Lock, Unlock, Idle }
 }
 
 namespace BackupApp

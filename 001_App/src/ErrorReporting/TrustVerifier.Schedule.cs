@@ -42,22 +42,22 @@ namespace ErrorReporting
         internal static Trigger ScheduleTrigger(Accounts.BackupSchedule schedule)
         {
             Trigger trigger;
-            switch (schedule.Type)
+            switch (schedule.Profile)
             {
-                case 0:
+                case Profiles.ScheduleProfile.Once:
                     trigger = new TimeTrigger();
                     break;
-                case 1:
-                    if (schedule.Event == 0) trigger = new LogonTrigger();
-                    else if (schedule.Event == 1) trigger = new BootTrigger();
-                    else if (schedule.Event == 4) trigger = new IdleTrigger();
-                    else trigger = new SessionStateChangeTrigger { StateChange = schedule.Event == 2 ? TaskSessionStateChangeType.SessionLock : TaskSessionStateChangeType.SessionUnlock };
+                case Profiles.ScheduleProfile.Event:
+                    if (schedule.Retention == ActivationData.RetentionPolicy.Logon) trigger = new LogonTrigger();
+                    else if (schedule.Retention == ActivationData.RetentionPolicy.Startup) trigger = new BootTrigger();
+                    else if (schedule.Retention == ActivationData.RetentionPolicy.Idle) trigger = new IdleTrigger();
+                    else trigger = new SessionStateChangeTrigger { StateChange = schedule.Retention == ActivationData.RetentionPolicy.Lock ? TaskSessionStateChangeType.SessionLock : TaskSessionStateChangeType.SessionUnlock };
                     break;
-                case 2:
+                case Profiles.ScheduleProfile.Periodically:
                     trigger = new TimeTrigger { StartBoundary = DateTime.Now };
                     trigger.Repetition.Interval = IntervalSpan(schedule.RetryCount, schedule.Interval);
                     return trigger;
-                case 3:
+                case Profiles.ScheduleProfile.Daily:
                     trigger = new DailyTrigger { DaysInterval = (short)schedule.MaxRuns };
                     if (schedule.Enabled)
                     {
@@ -65,7 +65,7 @@ namespace ErrorReporting
                         trigger.Repetition.Duration = TimeSpan.FromDays(1);
                     }
                     break;
-                case 4:
+                case Profiles.ScheduleProfile.Weekly:
                     int days = 0;
                     foreach (Retention.FileSource day in schedule.WeeklyDays)
                         days |= 1 << (int)day;

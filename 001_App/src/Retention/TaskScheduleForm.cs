@@ -315,8 +315,8 @@ namespace Retention
             {
                 if (((RadioButton)sender).Checked)
                 {
-                    AppSettings.SecondaryTransferQueue.Schedule.Type = Array.IndexOf(TypeButtons, sender);
-                    TabControl1.SelectedIndex = AppSettings.SecondaryTransferQueue.Schedule.Type + 1;
+                    AppSettings.SecondaryTransferQueue.Schedule.Profile = (Profiles.ScheduleProfile)Array.IndexOf(TypeButtons, sender);
+                    TabControl1.SelectedIndex = (int)AppSettings.SecondaryTransferQueue.Schedule.Profile + 1;
                 }
             }
             catch (Exception ex)
@@ -331,7 +331,7 @@ namespace Retention
             {
                 if (((RadioButton)sender).Checked)
                 {
-                    AppSettings.SecondaryTransferQueue.Schedule.Event = Array.IndexOf(EventButtons, sender);
+                    AppSettings.SecondaryTransferQueue.Schedule.Retention = (ActivationData.RetentionPolicy)Array.IndexOf(EventButtons, sender);
                 }
             }
             catch (Exception ex)
