@@ -99,5 +99,26 @@ namespace BackupApp.Tests
                 Assert.Equal(8080m, form.NumericUpDownWebdavPort.Value);
             }
         }
+
+        /// <summary>The SSH server that .ci/run starts on this machine for the tests (port 2222, user backuptest).</summary>
+        private static SftpTarget SftpTarget(string password)
+        {
+            return new SftpTarget
+            {
+                Connection = SessionHandle.Remote,
+                RemotePath = "/home/backuptest",
+                ProtocolOptions = new WinSCP.SessionOptions { Protocol = WinSCP.Protocol.Sftp, HostName = "localhost", PortNumber = 2222, UserName = "backuptest", Password = password }
+            };
+        }
+
+        [Fact]
+        public void ReserveCopyOverSftpArrivesOnTheServerAndAWrongPasswordFails()
+        {
+            string archive = Path.Combine(NewFolder(), Guid.NewGuid() + ".zip");
+            File.WriteAllText(archive, "archive");
+            TrustVerifier.CopyToTarget(SftpTarget("backuptest-secret"), archive);
+            Assert.Equal("archive", File.ReadAllText(Path.Combine("/home/backuptest", Path.GetFileName(archive))));
+            Assert.ThrowsAny<Exception>(() => TrustVerifier.CopyToTarget(SftpTarget("wrong"), archive));
+        }
     }
 }

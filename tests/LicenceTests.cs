@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using AppCore;
 using ErrorReporting;
@@ -65,6 +68,51 @@ namespace BackupApp.Tests
                     items[i](form).PerformClick();
                 }
                 Assert.Equal(expected[i], AppSettings.PurchaseReminderDate.Date);
+            }
+        }
+
+        [Fact]
+        public void APaidEditionSetByTheTestsOwnCallLetsOneClickBackupRun()
+        {
+            string source = Path.Combine(AppSettings.DataPath, "profile"), target = Path.Combine(AppSettings.DataPath, "backups");
+            Directory.CreateDirectory(source);
+            Directory.CreateDirectory(target);
+            File.WriteAllText(Path.Combine(source, "prefs.js"), "x");
+            string profilePath = AppSettings.UserProfilePath;
+            Profiles.BackupProfile profile = AppSettings.PrimaryTransferQueue;
+            AppSettings.UserProfilePath = source;
+            AppSettings.PrimaryTransferQueue = AppSettings.NewProfile();
+            AppSettings.PrimaryTransferQueue.DestinationPath = target;
+            AppSettings.SyncState = LicenseMode.Licensed;
+            MainForm form = new MainForm();
+            IntPtr handle = form.Handle;
+            // Closes the result message once the run has ended.
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (sender, e) =>
+            {
+                if (!TrustVerifier.IsBackupRunning())
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+                        open.Close();
+            };
+            try
+            {
+                typeof(MainForm).GetMethod("ButtonOneClickBackup_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                closer.Start();
+                DateTime until = DateTime.Now.AddSeconds(60);
+                while (DateTime.Now < until && (Directory.GetFiles(target, "*.zip").Length == 0 || TrustVerifier.IsBackupRunning()))
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Single(Directory.GetFiles(target, "*.zip"));
+            }
+            finally
+            {
+                closer.Dispose();
+                form.Dispose();
+                AppSettings.SyncState = LicenseMode.Free;
+                AppSettings.UserProfilePath = profilePath;
+                AppSettings.PrimaryTransferQueue = profile;
             }
         }
     }
