@@ -91,6 +91,8 @@ namespace BackupApp.Tests
             Assert.Equal("Backup " + Environment.MachineName, f.LabelNamingSchemePreview.Text.Trim());
             f.CheckBoxRetentionNumberExceeds.Checked = true;
             f.NumericUpDownRetentionNumberExceeds.Value = 5;
+            f.backupOptions.Targets.Add(new Profiles.SftpTarget { TargetName = "Disk", Connection = h.SessionHandle.Local, LocalPath = "/tmp", Enabled = true });
+            f.backupOptions.Targets.Add(new Profiles.SftpTarget { TargetName = "Server", Connection = h.SessionHandle.Remote, RemotePath = "/in", ProtocolOptions = new WinSCP.SessionOptions { Protocol = WinSCP.Protocol.Sftp, HostName = "localhost" }, TransferSettings = new WinSCP.TransferOptions() });
             f.Close();
 
             AppSettings.PrimaryTransferQueue = AppSettings.NewProfile();
@@ -101,6 +103,8 @@ namespace BackupApp.Tests
             Assert.Equal("Backup %computer%", f.TextBoxCustomNaming.Text);
             Assert.True(f.CheckBoxRetentionNumberExceeds.Checked);
             Assert.Equal(5m, f.NumericUpDownRetentionNumberExceeds.Value);
+            Assert.Equal(new[] { "Disk", "Server" }, f.backupOptions.Targets.ConvertAll(t => t.TargetName));
+            Assert.Equal("localhost", f.backupOptions.Targets[1].ProtocolOptions.HostName);
             f.Close();
         }
     }

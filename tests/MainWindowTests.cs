@@ -67,6 +67,28 @@ namespace BackupApp.Tests
         }
 
         [Fact]
+        public void ABackupTheTaskProgramSavedReachesTheOpenWindowAndIsKept()
+        {
+            AppSettings.LastBackup = new LicensingRecords.LicenseRecord { Path = "task.zip", Timestamp = DateTime.Now };
+            AppSettings.Save();
+            byte[] task = File.ReadAllBytes(AppSettings.SettingsFile);
+            using (MainForm form = new MainForm())
+            {
+                AppSettings.LastBackup = new LicensingRecords.LicenseRecord { Path = AppSettings.NoFile };
+                AppSettings.Save();
+                // The task program writes its record from another process, after the window's save.
+                File.WriteAllBytes(AppSettings.SettingsFile, task);
+                File.SetLastWriteTimeUtc(AppSettings.SettingsFile, DateTime.UtcNow.AddSeconds(2));
+                typeof(MainForm).GetMethod("TimerBackupStatus_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.NotEqual(Resources.StringNotYetPerformed, form.LabelHomeLastBackupDate.Text);
+                form.WhenMinimizingToolStripMenuItem.PerformClick();
+            }
+            AppSettings.LastBackup = new LicensingRecords.LicenseRecord { Path = AppSettings.NoFile };
+            AppSettings.Load();
+            Assert.Equal("task.zip", AppSettings.LastBackup.Path);
+        }
+
+        [Fact]
         public void OptionsAreCheckedSavedAndLoaded()
         {
             using (MainForm form = new MainForm())

@@ -110,7 +110,7 @@ namespace BackupApp.Tests
             AppSettings.Load();
             Assert.Equal(AppSettings.DefaultUserProfilePath, AppSettings.UserProfilePath);
             Assert.Equal("", AppSettings.PrimaryTransferQueue.DestinationPath);
-            Assert.Equal("", AppSettings.LastBackup.Path);
+            Assert.Equal(AppSettings.NoFile, AppSettings.LastBackup.Path);
             Assert.Equal(1234, AppSettings.Repository.Expiry);
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -118,6 +119,7 @@ namespace AppCore
 
         internal static void Save()
         {
+            ReloadLastBackup();
             Dictionary<string, object> values = new Dictionary<string, object>();
             foreach (string name in SavedFields)
                 values[name] = Field(name).GetValue(null);
@@ -125,6 +127,30 @@ namespace AppCore
             using (FileStream stream = File.Create(SettingsFile))
             {
                 Formatter().Serialize(stream, values);
+            }
+            SettingsFileTime = File.GetLastWriteTimeUtc(SettingsFile);
+        }
+
+        /// <summary>When this process last read or wrote the settings file.</summary>
+        private static DateTime SettingsFileTime;
+
+        /// <summary>Takes the last-backup record that another process (the task program) saved since this one read or wrote the file, where it is newer.</summary>
+        internal static void ReloadLastBackup()
+        {
+            if (!File.Exists(SettingsFile) || File.GetLastWriteTimeUtc(SettingsFile) <= SettingsFileTime)
+                return;
+            DateTime time = File.GetLastWriteTimeUtc(SettingsFile);
+            object saved;
+            if (Read().TryGetValue("LastBackup", out saved) && ((LicensingRecords.LicenseRecord)saved).Timestamp > LastBackup.Timestamp)
+                LastBackup = (LicensingRecords.LicenseRecord)saved;
+            SettingsFileTime = time;
+        }
+
+        private static Dictionary<string, object> Read()
+        {
+            using (FileStream stream = File.OpenRead(SettingsFile))
+            {
+                return (Dictionary<string, object>)Formatter().Deserialize(stream);
             }
         }
 
@@ -136,11 +162,8 @@ namespace AppCore
                 IsFirstRun = true;
                 return;
             }
-            Dictionary<string, object> values;
-            using (FileStream stream = File.OpenRead(SettingsFile))
-            {
-                values = (Dictionary<string, object>)Formatter().Deserialize(stream);
-            }
+            SettingsFileTime = File.GetLastWriteTimeUtc(SettingsFile);
+            Dictionary<string, object> values = Read();
             foreach (KeyValuePair<string, object> value in values)
             {
                 if (Array.IndexOf(SavedFields, value.Key) >= 0)
@@ -176,17 +199,31 @@ namespace AppCore
             public ISerializationSurrogate GetSurrogate(Type type, StreamingContext context, out ISurrogateSelector selector)
             {
                 selector = this;
-                return type.Assembly == typeof(AppSettings).Assembly && !type.IsEnum ? this : null;
+                return type.Assembly == typeof(AppSettings).Assembly && !type.IsEnum || type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? this : null;
             }
 
             public void GetObjectData(object obj, SerializationInfo info, StreamingContext context)
             {
+                // A list keeps its items as members: Mono cannot fix up an object with a surrogate inside an array.
+                if (obj is IList list)
+                {
+                    for (int i = 0; i < list.Count; i++)
+                        info.AddValue(i.ToString(), list[i]);
+                    return;
+                }
                 foreach (FieldInfo field in Fields(obj.GetType()))
                     info.AddValue(field.Name, field.GetValue(obj));
             }
 
             public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector)
             {
+                if (obj is IList list)
+                {
+                    obj.GetType().GetConstructor(Type.EmptyTypes).Invoke(obj, null);
+                    foreach (SerializationEntry entry in info)
+                        list.Add(entry.Value);
+                    return obj;
+                }
                 foreach (FieldInfo field in Fields(obj.GetType()))
                 {
                     try

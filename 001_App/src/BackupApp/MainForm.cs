@@ -1988,12 +1988,14 @@ internal partial class MainForm : Form
 				{
 					// This flag is set immediately before Application.Exit on both exit paths, so
 					// close handling can tell an explicit exit apart from other closes.
+					TrustVerifier.PrepareExit(this);
 					AppSettings.IsInstalled = true;
 					Application.Exit();
 				}
 			}
 			else
 			{
+				TrustVerifier.PrepareExit(this);
 				AppSettings.IsInstalled = true;
 				Application.Exit();
 			}

@@ -12,6 +12,14 @@ namespace ErrorReporting
             form.NotifyIconMinimizeToTray.Visible = true;
         }
 
+        /// <summary>Before Application.Exit: the tray icons go now rather than in a finalizer at shutdown, and the settings are saved, as a window hidden in the tray gets no FormClosed.</summary>
+        internal static void PrepareExit(MainForm form)
+        {
+            form.NotifyIconMinimizeToTray.Visible = false;
+            form.NotifyIconUpdate.Visible = false;
+            AppCore.AppSettings.Save();
+        }
+
         internal static void RestoreFromTray(MainForm form)
         {
             form.Show();

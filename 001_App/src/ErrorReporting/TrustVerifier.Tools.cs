@@ -117,9 +117,9 @@ namespace ErrorReporting
             AppSettings.PrimaryTransferQueue = AppSettings.NewProfile();
             AppSettings.SecondaryTransferQueue = AppSettings.NewProfile();
             AppSettings.GuardTransferQueue = AppSettings.NewProfile();
-            AppSettings.PrimaryWatcher = new UpdateInfo { FileName = "" };
-            AppSettings.SecondaryWatcher = new UpdateInfo { FileName = "" };
-            AppSettings.LastBackup = new LicensingRecords.LicenseRecord { Path = "" };
+            AppSettings.PrimaryWatcher = new UpdateInfo { FileName = AppSettings.NoFile };
+            AppSettings.SecondaryWatcher = new UpdateInfo { FileName = AppSettings.NoFile };
+            AppSettings.LastBackup = new LicensingRecords.LicenseRecord { Path = AppSettings.NoFile };
             AppSettings.ProtectedApplication = new UpdateInfo { Name = AppSettings.PathConstants.ApplicationFolderName, Publisher = AppSettings.PathConstants.ApplicationFolderName, IsMandatory = true };
             AppSettings.IndividualBackupSettings = false;
             AppSettings.UseLocalHelp = false;

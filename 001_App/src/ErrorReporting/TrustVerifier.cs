@@ -97,6 +97,7 @@ namespace ErrorReporting
 
         internal static LicensingRecords.LicenseRecord GetLastBackupRecord()
         {
+            AppSettings.ReloadLastBackup();
             return AppSettings.LastBackup;
         }
     }
