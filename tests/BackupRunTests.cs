@@ -120,6 +120,36 @@ namespace BackupApp.Tests
         }
 
         [Fact]
+        public void PropertiesReadBackTheCommentTheUserAndAFileThatCouldNotBeRead()
+        {
+            Profiles.BackupProfile profile = Profile();
+            profile.Comment = "Before %name% update";
+            string locked = Path.Combine(AppSettings.UserProfilePath, "prefs.js");
+            string archive;
+            using (new FileStream(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                archive = Run(profile);
+
+            UpdateInfo info = ErrorReporting.TrustVerifier.ReadBackupInfo(archive);
+            Assert.Equal("Before " + AppSettings.GetUpdateInfo().Name + " update", info.ReleaseNotes);
+            Assert.Equal(Environment.UserName, info.Publisher);
+            Assert.StartsWith(locked + ": ", Assert.Single(info.Dependencies));
+        }
+
+        [Fact]
+        public void ThePreCommandRunsBeforeTheArchiveIsWrittenAndThePostCommandAfter()
+        {
+            Profiles.BackupProfile profile = Profile();
+            string post = Path.Combine(AppSettings.UserProfilePath, "post.txt");
+            profile.PreCommand = "sh -c \"echo > '" + Path.Combine(AppSettings.UserProfilePath, "pre.txt") + "'\"";
+            profile.PostCommand = "sh -c \"echo > '" + post + "'\"";
+            string archive = Run(profile);
+
+            Assert.True(File.Exists(post));
+            using (ZipFile zip = ZipFile.Read(archive))
+                Assert.Equal(new[] { true, false }, new[] { zip.ContainsEntry("pre.txt"), zip.ContainsEntry("post.txt") });
+        }
+
+        [Fact]
         public void UnreadableSourceThrowsAndRecordsFailure()
         {
             AppSettings.UserProfilePath = Path.Combine(root, "missing");

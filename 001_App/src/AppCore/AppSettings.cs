@@ -76,7 +76,8 @@ namespace AppCore
                 Targets = new List<Profiles.SftpTarget>(),
                 RetentionPolicy = new Retention.RetentionPolicy { KeepAll = true },
                 Schedule = new Accounts.BackupSchedule { WeeklyDays = new List<Retention.FileSource>(), StartTime = DateTime.Today.AddHours(20) },
-                ExcludedPaths = new List<string>()
+                ExcludedPaths = new List<string>(),
+                Snapshot = Profiles.SnapshotMode.Shared
             };
         }
 

@@ -44,6 +44,9 @@ namespace Profiles
 
     /// <summary>The kind of schedule, in the order of the schedule editor's type buttons.</summary>
     internal enum ScheduleProfile { Once, Event, Periodically, Daily, Weekly, Monthly }
+
+    /// <summary>The shadow copy a backup reads through, in the order of the settings window's buttons; None reads the live files.</summary>
+    internal enum SnapshotMode { None, Exclusive, Shared }
 }
 
 namespace Retention

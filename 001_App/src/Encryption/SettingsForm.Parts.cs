@@ -33,7 +33,10 @@ internal partial class SettingsForm
         _ContextMenuStripCommentsVariables = new ContextMenuStrip(components);
         ContextMenuStripNamingVariables = new ContextMenuStrip(components);
         foreach (string name in new[] { "%name%", "%date%", "%time%", "%user%", "%computer%" })
+        {
             ContextMenuStripNamingVariables.Items.Add(name, null, NamingVariableMenuItem_Click).Tag = new KeyValuePair<string, string>(name, name);
+            ContextMenuStripCommentsVariables.Items.Add(name, null, CommentsVariableMenuItem_Click).Tag = new KeyValuePair<string, string>(name, name);
+        }
         ContextMenuStripReserveCopies = new ContextMenuStrip(components);
         ContextMenuStripReserveCopies.Items.AddRange(new ToolStripItem[] { AddALocalLocationToolStripMenuItem = new ToolStripMenuItem("Add a local location"), AddANetworkLocationToolStripMenuItem = new ToolStripMenuItem("Add a network location"), AddAFTPLocationToolStripMenuItem = new ToolStripMenuItem("Add an FTP location"), AddASFTPLocationToolStripMenuItem = new ToolStripMenuItem("Add an SFTP location"), AddASCPLocationToolStripMenuItem = new ToolStripMenuItem("Add an SCP location"), AddAWebDAVLocationToolStripMenuItem = new ToolStripMenuItem("Add a WebDAV location"), _ToolStripSeparator1 = new ToolStripSeparator(), EnableToolStripMenuItem = new ToolStripMenuItem("Enable"), DisableToolStripMenuItem = new ToolStripMenuItem("Disable"), DeleteToolStripMenuItem = new ToolStripMenuItem("Delete") });
         _SplitContainer1 = Put(this, new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 }, 0, 0, 780, 500);
@@ -67,12 +70,12 @@ internal partial class SettingsForm
         _Label6 = Put(_TabPagePrePostCommands, new Label(), 10, 10, 520, 36, "Commands to run before the backup starts and after it ends.");
         _GroupBoxPreCommand = Put(_TabPagePrePostCommands, new GroupBox(), 10, 50, 520, 65, "Before the backup");
         _TextBoxPreCommand = Put(_GroupBoxPreCommand, new TextBox(), 15, 27, 370, 23);
-        _ButtonPreCommandEdit = Put(_GroupBoxPreCommand, new Button(), 390, 25, 50, 27, "...");
-        _ButtonPreCommandRun = Put(_GroupBoxPreCommand, new Button(), 445, 25, 60, 27, "Run");
+        ButtonPreCommandEdit = Put(_GroupBoxPreCommand, new Button(), 390, 25, 50, 27, "...");
+        ButtonPreCommandRun = Put(_GroupBoxPreCommand, new Button(), 445, 25, 60, 27, "Run");
         _GroupBoxPostCommand = Put(_TabPagePrePostCommands, new GroupBox(), 10, 125, 520, 65, "After the backup");
         _TextBoxPostCommand = Put(_GroupBoxPostCommand, new TextBox(), 15, 27, 370, 23);
-        _ButtonPostCommandEdit = Put(_GroupBoxPostCommand, new Button(), 390, 25, 50, 27, "...");
-        _ButtonPostCommandRun = Put(_GroupBoxPostCommand, new Button(), 445, 25, 60, 27, "Run");
+        ButtonPostCommandEdit = Put(_GroupBoxPostCommand, new Button(), 390, 25, 50, 27, "...");
+        ButtonPostCommandRun = Put(_GroupBoxPostCommand, new Button(), 445, 25, 60, 27, "Run");
         // Compression
         _Label9 = Put(_TabPageCompressionLevel, new Label(), 10, 10, 520, 36, "How strongly the files are compressed into the archive.");
         _GroupBox20 = Put(_TabPageCompressionLevel, new GroupBox(), 10, 46, 520, 2);
@@ -147,7 +150,7 @@ internal partial class SettingsForm
         CheckBoxArchiveValidation = Put(_GroupBox10, new CheckBox(), 15, 20, 490, 24, "Test the archive after the backup");
         _GroupBox11 = Put(_TabPageMiscellaneous, new GroupBox(), 10, 97, 520, 105, "Comments");
         _CheckBoxBackupComments = Put(_GroupBox11, new CheckBox(), 15, 20, 380, 24, "Add a comment to the archive");
-        _LinkLabelBackupCommentsVariables = Put(_GroupBox11, new LinkLabel(), 420, 24, 85, 20, "Variables");
+        LinkLabelBackupCommentsVariables = Put(_GroupBox11, new LinkLabel(), 420, 24, 85, 20, "Variables");
         _TextBoxBackupComments = Put(_GroupBox11, new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical }, 15, 48, 490, 48);
         _GroupBox12 = Put(_TabPageMiscellaneous, new GroupBox(), 10, 207, 520, 110, "Naming");
         CheckBoxCustomNamingScheme = Put(_GroupBox12, new CheckBox(), 15, 20, 490, 24, "Use a custom archive name");
@@ -276,6 +279,11 @@ internal partial class SettingsForm
             CheckBoxCustomNamingScheme.Checked = p.FileNamingScheme.NotifyOnComplete;
             TextBoxCustomNaming.Text = p.FileNamingScheme.Recipients;
             CheckBoxShutdown.Checked = p.Enabled;
+            CheckBoxBackupComments.Checked = p.Comment != null;
+            TextBoxBackupComments.Text = p.Comment;
+            TextBoxPreCommand.Text = p.PreCommand;
+            TextBoxPostCommand.Text = p.PostCommand;
+            (p.Snapshot == SnapshotMode.None ? RadioButtonVssNone : p.Snapshot == SnapshotMode.Exclusive ? RadioButtonVssExclusive : RadioButtonVssShared).Checked = true;
             gyo();
             TextBoxVssExclusions.Text = string.Join(Environment.NewLine, p.ExcludedPaths);
             Retention.RetentionPolicy r = p.RetentionPolicy;
@@ -315,6 +323,10 @@ internal partial class SettingsForm
             }
             TextBoxCustomNaming_Leave(sender, e);
             backupOptions.ExcludedPaths = new List<string>(TextBoxVssExclusions.Text.Split(new[] { Environment.NewLine, "\n" }, StringSplitOptions.RemoveEmptyEntries));
+            backupOptions.Comment = CheckBoxBackupComments.Checked ? TextBoxBackupComments.Text : null;
+            backupOptions.PreCommand = TextBoxPreCommand.Text;
+            backupOptions.PostCommand = TextBoxPostCommand.Text;
+            backupOptions.Snapshot = RadioButtonVssNone.Checked ? SnapshotMode.None : RadioButtonVssExclusive.Checked ? SnapshotMode.Exclusive : SnapshotMode.Shared;
             AppSettings.Save();
         }
         catch (Exception ex)
@@ -886,6 +898,123 @@ internal partial class SettingsForm
             if (_CheckBoxShutdown != null) _CheckBoxShutdown.CheckedChanged += handler;
         }
     }
+
+    private void CommentsVariableMenuItem_Click(object sender, EventArgs e)
+    {
+        TextBoxBackupComments.SelectedText = ((KeyValuePair<string, string>)((ToolStripItem)sender).Tag).Key;
+    }
+
+    private void LinkLabelBackupCommentsVariables_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+    {
+        ContextMenuStripCommentsVariables.Show(LinkLabelBackupCommentsVariables, 0, LinkLabelBackupCommentsVariables.Height);
+    }
+
+    /// <summary>Puts the chosen program into the pre- or post-command box, quoted if it holds a blank.</summary>
+    private void ButtonCommandEdit_Click(object sender, EventArgs e)
+    {
+        TextBox box = sender == ButtonPreCommandEdit ? TextBoxPreCommand : TextBoxPostCommand;
+        using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Programs|*.exe;*.bat;*.cmd;*.com|All files|*.*" })
+        {
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                box.Text = dialog.FileName.Contains(" ") ? "\"" + dialog.FileName + "\"" : dialog.FileName;
+        }
+    }
+
+    private void ButtonCommandRun_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            TrustVerifier.StartCommand((sender == ButtonPreCommandRun ? TextBoxPreCommand : TextBoxPostCommand).Text).Dispose();
+        }
+        catch (Exception ex)
+        {
+            ProjectData.SetProjectError(ex);
+            PathDefaults.LogError(stringResolver.Invoke(107390041), ex);
+            MessageBox.Show(stringResolver.Invoke(107390042) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver.Invoke(107393434) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            ProjectData.ClearProjectError();
+        }
+    }
+
+    internal virtual LinkLabel LinkLabelBackupCommentsVariables
+    {
+        get { return _LinkLabelBackupCommentsVariables; }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            LinkLabelLinkClickedEventHandler handler = LinkLabelBackupCommentsVariables_LinkClicked;
+            if (_LinkLabelBackupCommentsVariables != null) _LinkLabelBackupCommentsVariables.LinkClicked -= handler;
+            _LinkLabelBackupCommentsVariables = value;
+            if (_LinkLabelBackupCommentsVariables != null) _LinkLabelBackupCommentsVariables.LinkClicked += handler;
+        }
+    }
+
+    internal virtual Button ButtonPreCommandEdit
+    {
+        get { return _ButtonPreCommandEdit; }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler handler = ButtonCommandEdit_Click;
+            if (_ButtonPreCommandEdit != null) _ButtonPreCommandEdit.Click -= handler;
+            _ButtonPreCommandEdit = value;
+            if (_ButtonPreCommandEdit != null) _ButtonPreCommandEdit.Click += handler;
+        }
+    }
+
+    internal virtual Button ButtonPostCommandEdit
+    {
+        get { return _ButtonPostCommandEdit; }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler handler = ButtonCommandEdit_Click;
+            if (_ButtonPostCommandEdit != null) _ButtonPostCommandEdit.Click -= handler;
+            _ButtonPostCommandEdit = value;
+            if (_ButtonPostCommandEdit != null) _ButtonPostCommandEdit.Click += handler;
+        }
+    }
+
+    internal virtual Button ButtonPreCommandRun
+    {
+        get { return _ButtonPreCommandRun; }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler handler = ButtonCommandRun_Click;
+            if (_ButtonPreCommandRun != null) _ButtonPreCommandRun.Click -= handler;
+            _ButtonPreCommandRun = value;
+            if (_ButtonPreCommandRun != null) _ButtonPreCommandRun.Click += handler;
+        }
+    }
+
+    internal virtual Button ButtonPostCommandRun
+    {
+        get { return _ButtonPostCommandRun; }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler handler = ButtonCommandRun_Click;
+            if (_ButtonPostCommandRun != null) _ButtonPostCommandRun.Click -= handler;
+            _ButtonPostCommandRun = value;
+            if (_ButtonPostCommandRun != null) _ButtonPostCommandRun.Click += handler;
+        }
+    }
+
+    internal virtual ContextMenuStrip ContextMenuStripCommentsVariables { get { return _ContextMenuStripCommentsVariables; } set { _ContextMenuStripCommentsVariables = value; } }
+
+    internal virtual CheckBox CheckBoxBackupComments { get { return _CheckBoxBackupComments; } set { _CheckBoxBackupComments = value; } }
+
+    internal virtual TextBox TextBoxBackupComments { get { return _TextBoxBackupComments; } set { _TextBoxBackupComments = value; } }
+
+    internal virtual TextBox TextBoxPreCommand { get { return _TextBoxPreCommand; } set { _TextBoxPreCommand = value; } }
+
+    internal virtual TextBox TextBoxPostCommand { get { return _TextBoxPostCommand; } set { _TextBoxPostCommand = value; } }
+
+    internal virtual RadioButton RadioButtonVssNone { get { return _RadioButtonVssNone; } set { _RadioButtonVssNone = value; } }
+
+    internal virtual RadioButton RadioButtonVssExclusive { get { return _RadioButtonVssExclusive; } set { _RadioButtonVssExclusive = value; } }
+
+    internal virtual RadioButton RadioButtonVssShared { get { return _RadioButtonVssShared; } set { _RadioButtonVssShared = value; } }
 
     internal virtual TreeView TreeViewSettings
     {

@@ -204,12 +204,14 @@ namespace ErrorReporting
             }
         }
 
-        /// <summary>What a backup file tells of itself: name, size, date, encryption, splitting and comment.</summary>
+        /// <summary>What a backup file tells of itself: name, size, date, encryption, splitting, comment and the run's lines.</summary>
         internal static UpdateInfo ReadBackupInfo(string fileName)
         {
             FileInfo file = new FileInfo(fileName);
             using (ZipFile zip = ZipFile.Read(fileName))
             {
+                string[] comment = (zip.Comment ?? "").Split(new[] { BackupInfoMarker }, 2, StringSplitOptions.None);
+                string[] info = comment.Length > 1 ? comment[1].Split(new[] { "\r\n" }, StringSplitOptions.None) : new string[5];
                 return new UpdateInfo
                 {
                     FileName = file.FullName,
@@ -217,7 +219,13 @@ namespace ErrorReporting
                     ReleasedTicks = file.LastWriteTime.Ticks,
                     IsSigned = zip.Entries.Any(e => e.UsesEncryption),
                     IsPrerelease = File.Exists(Path.ChangeExtension(fileName, ".z01")),
-                    ReleaseNotes = zip.Comment
+                    ReleaseNotes = comment[0],
+                    Publisher = info[0],
+                    Version = info[1],
+                    MinimumVersion = info[2],
+                    Name = info[3],
+                    Checksum = info[4],
+                    Dependencies = info.Skip(5).ToList()
                 };
             }
         }

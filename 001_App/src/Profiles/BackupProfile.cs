@@ -44,4 +44,10 @@ internal class BackupProfile
     /// Typed as the schedule class from the Accounts namespace despite its name.
     /// </summary>
     internal global::Accounts.BackupSchedule Accounts;
+    /// <summary>The archive's comment, its naming variables filled at backup time; null adds none.</summary>
+    internal string Comment;
+    /// <summary>Command lines run before the archive is written and after the backup.</summary>
+    internal string PreCommand;
+    internal string PostCommand;
+    internal SnapshotMode Snapshot;
 }
