@@ -1,12 +1,14 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using ErrorReporting;
 using Ionic.Zip;
 using Xunit;
 
 namespace BackupApp.Tests
 {
+    [Collection("AppSettings")]
     public class RecoveryTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
@@ -80,9 +82,29 @@ namespace BackupApp.Tests
         {
             AppCore.CopyProgressForm reader = new AppCore.CopyProgressForm { FileName = Zip(null, "a.txt", "docs/x.txt", "docs/sub/y.txt", "music/z.mp3") };
             reader.BuildTree();
-            System.Windows.Forms.TreeNode tree = reader.Tree.RootNode;
-            Assert.Equal(new[] { "docs", "music" }, tree.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text));
-            Assert.Equal("docs/sub/", tree.Nodes["docs/"].Nodes.Cast<System.Windows.Forms.TreeNode>().Single().Name);
+            TreeNode tree = reader.Tree.RootNode;
+            Assert.Equal(new[] { "docs", "music" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("docs/sub/", tree.Nodes["docs/"].Nodes.Cast<TreeNode>().Single().Name);
+        }
+
+        [Fact]
+        public void TheBrowseListFillsWhileSortedBySize()
+        {
+            AppCore.UpdateInfo browsed = AppCore.AppSettings.SecondaryWatcher;
+            AppCore.AppSettings.SecondaryWatcher = new AppCore.UpdateInfo { FileName = Zip(null, "docs/a_long.txt", "docs/zz.txt", "docs/sub/y.txt") };
+            TreeNode docs = new TreeNode("docs") { Name = "docs/" };
+            docs.Nodes.Add("docs/sub/", "sub");
+            using (MainForm form = new MainForm())
+            using (Timer closer = new Timer { Interval = 500, Enabled = true })
+            {
+                // Closes an error message, should one come.
+                closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(open => open != form).ToList().ForEach(open => open.Close());
+                IntPtr handle = form.ListViewBrowse.Handle;
+                TrustVerifier.SortBrowseList(form, 1);
+                TrustVerifier.ShowBrowseFolder(form, docs);
+                Assert.Equal(new[] { "sub", "zz.txt", "a_long.txt" }, form.ListViewBrowse.Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+            AppCore.AppSettings.SecondaryWatcher = browsed;
         }
 
         [Fact]

@@ -221,9 +221,10 @@ internal partial class MainForm
 		set
 		{
 			TreeViewEventHandler handler = TreeViewBrowse_AfterSelect;
-			if (_TreeViewBrowse != null) _TreeViewBrowse.AfterSelect -= handler;
+			TreeNodeMouseClickEventHandler handler2 = TreeViewBrowse_NodeMouseClick;
+			if (_TreeViewBrowse != null) { _TreeViewBrowse.AfterSelect -= handler; _TreeViewBrowse.NodeMouseClick -= handler2; }
 			_TreeViewBrowse = value;
-			if (_TreeViewBrowse != null) _TreeViewBrowse.AfterSelect += handler;
+			if (_TreeViewBrowse != null) { _TreeViewBrowse.AfterSelect += handler; _TreeViewBrowse.NodeMouseClick += handler2; }
 		}
 	}
 	internal virtual ListView ListViewBrowse

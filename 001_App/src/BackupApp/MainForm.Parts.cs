@@ -348,6 +348,12 @@ internal partial class MainForm
 		TrustVerifier.ShowBrowseFolder(this, e.Node);
 	}
 
+	private void TreeViewBrowse_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+	{
+		if (e.Button == MouseButtons.Right)
+			TreeViewBrowse.SelectedNode = e.Node;
+	}
+
 	private void ListViewBrowse_ColumnClick(object sender, ColumnClickEventArgs e)
 	{
 		TrustVerifier.SortBrowseList(this, e.Column);

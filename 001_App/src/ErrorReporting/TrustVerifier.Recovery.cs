@@ -154,12 +154,13 @@ namespace ErrorReporting
                     {
                         if (entry.IsDirectory || !entry.FileName.StartsWith(node.Name) || entry.FileName.IndexOf('/', node.Name.Length) >= 0)
                             continue;
-                        ListViewItem item = list.Items.Add(entry.FileName.Substring(node.Name.Length));
-                        item.Tag = entry.FileName;
-                        // The values ride along as tags, so that a comparer can order them by value.
+                        ListViewItem item = new ListViewItem(entry.FileName.Substring(node.Name.Length)) { Tag = entry.FileName };
+                        // The values ride along as tags, so that a comparer can order them by value;
+                        // the row is complete before it is added, as a sorted list compares it at once.
                         item.SubItems.Add(new ListViewItem.ListViewSubItem(item, FormatSize(entry.UncompressedSize)) { Tag = entry.UncompressedSize });
                         item.SubItems.Add(new ListViewItem.ListViewSubItem(item, entry.LastModified.ToString("g")) { Tag = entry.LastModified });
                         item.SubItems.Add(new ListViewItem.ListViewSubItem(item, entry.CompressionRatio.ToString("0") + "%") { Tag = entry.CompressionRatio });
+                        list.Items.Add(item);
                     }
                 }
             }
