@@ -17,6 +17,8 @@ internal partial class MainForm
 		try
 		{
 			AppSettings.Load();
+			TextBoxScheduleLocation.Text = AppSettings.SecondaryTransferQueue.DestinationPath;
+			TextBoxGuardLocation.Text = AppSettings.GuardTransferQueue.DestinationPath;
 			CheckOptions();
 			TimerBackupStatus.Start();
 			BackgroundWorkerLicenseCheck.RunWorkerAsync();

@@ -1592,6 +1592,8 @@ internal partial class MainForm : Form
 					isGuardEnabled = false;
 				}
 			}
+			ButtonScheduleDisable.Text = LinkLabelScheduleNow.Text = isScheduleEnabled ? Resources.StringTurnOff : Resources.StringTurnOn;
+			ButtonGuardDisable.Text = LinkLabelGuardEnable.Text = isGuardEnabled ? Resources.StringTurnOff : Resources.StringTurnOn;
 			// During the first run the monitoring toggle stays disabled, whatever state was read
 			// above.
 			if (AppSettings.IsFirstRun)
