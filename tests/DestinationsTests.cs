@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using About;
 using ErrorReporting;
 using h;
@@ -74,6 +77,30 @@ namespace BackupApp.Tests
             Assert.Equal(folder, target.LocalPath);
             Assert.Equal(SessionHandle.Local, target.Connection);
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void ActivatingAReserveCopyEditsThatEntryInPlace()
+        {
+            BackupProfile profile = AppCore.AppSettings.NewProfile();
+            SftpTarget target = new SftpTarget { TargetName = "Copy", Connection = SessionHandle.Local, LocalPath = NewFolder(), Enabled = true };
+            profile.Targets.Add(target);
+            Encryption.SettingsForm settings = t.am.Forms.BackupSettings;
+            settings.backupOptions = profile;
+            settings.gyo();
+            IntPtr handle = settings.ListViewReserveCopies.Handle;
+            settings.ListViewReserveCopies.Items[0].Selected = true;
+            using (Timer editor = new Timer { Interval = 200, Enabled = true })
+            {
+                // Fills the editor and presses OK; closes any other window, such as an error message.
+                editor.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(open =>
+                {
+                    if (open is ConnectionEditorForm edit) { edit.TextBoxLocalName.Text = "Renamed"; edit.ButtonOk.PerformClick(); } open.Close();
+                });
+                typeof(Encryption.SettingsForm).GetMethod("ListViewReserveCopies_ItemActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(settings, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Same(target, Assert.Single(profile.Targets));
+            Assert.Equal("Renamed", target.TargetName);
         }
 
         [Fact]

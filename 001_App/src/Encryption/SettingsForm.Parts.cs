@@ -432,6 +432,25 @@ internal partial class SettingsForm
         }
     }
 
+    /// <summary>Opens the connection editor on the activated entry's kind, filled from it; OK changes that entry.</summary>
+    private void ListViewReserveCopies_ItemActivate(object sender, EventArgs e)
+    {
+        try
+        {
+            SftpTarget target = (SftpTarget)ListViewReserveCopies.SelectedItems[0].Tag;
+            ConnectionEditorForm editor = new ConnectionEditorForm { siteStore = target, selectedMode = target.Connection };
+            editor.selectedProtocol = target.ProtocolOptions?.Protocol ?? Protocol.Ftp;
+            editor.ShowDialog(this);
+        }
+        catch (Exception ex)
+        {
+            ProjectData.SetProjectError(ex);
+            PathDefaults.LogError(stringResolver.Invoke(107385929), ex);
+            MessageBox.Show(stringResolver.Invoke(107385952) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver.Invoke(107393434) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            ProjectData.ClearProjectError();
+        }
+    }
+
     private void EnableToolStripMenuItem_Click(object sender, EventArgs e)
     {
         foreach (ListViewItem item in ListViewReserveCopies.SelectedItems)
@@ -1050,9 +1069,10 @@ internal partial class SettingsForm
         set
         {
             ColumnClickEventHandler handler = ListViewReserveCopies_ColumnClick;
-            if (_ListViewReserveCopies != null) _ListViewReserveCopies.ColumnClick -= handler;
+            EventHandler handler2 = ListViewReserveCopies_ItemActivate;
+            if (_ListViewReserveCopies != null) { _ListViewReserveCopies.ColumnClick -= handler; _ListViewReserveCopies.ItemActivate -= handler2; }
             _ListViewReserveCopies = value;
-            if (_ListViewReserveCopies != null) _ListViewReserveCopies.ColumnClick += handler;
+            if (_ListViewReserveCopies != null) { _ListViewReserveCopies.ColumnClick += handler; _ListViewReserveCopies.ItemActivate += handler2; }
         }
     }
 
