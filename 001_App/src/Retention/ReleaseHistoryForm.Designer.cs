@@ -13,7 +13,18 @@ namespace Retention
     {
         internal List<UpdateInfo> Releases;
 
-        internal virtual ListView ListView1 { get { return _ListView1; } set { _ListView1 = value; } }
+        internal virtual ListView ListView1
+        {
+            get { return _ListView1; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                ColumnClickEventHandler handler = ListView1_ColumnClick;
+                if (_ListView1 != null) _ListView1.ColumnClick -= handler;
+                _ListView1 = value;
+                if (_ListView1 != null) _ListView1.ColumnClick += handler;
+            }
+        }
         internal virtual ColumnHeader ColumnHeader1 { get { return _ColumnHeader1; } set { _ColumnHeader1 = value; } }
         internal virtual ColumnHeader ColumnHeader2 { get { return _ColumnHeader2; } set { _ColumnHeader2 = value; } }
         internal virtual ColumnHeader ColumnHeader3 { get { return _ColumnHeader3; } set { _ColumnHeader3 = value; } }
@@ -108,7 +119,14 @@ namespace Retention
         {
             Label21.Text = "Installed version: " + typeof(TrustVerifier).Assembly.GetName().Version;
             foreach (UpdateInfo release in Releases)
-                ListView1.Items.Add(new ListViewItem(new string[] { release.Version, new DateTime(release.ReleasedTicks).ToShortDateString(), release.ReleaseNotes }) { Tag = release });
+                ListView1.Items.Add(new ListViewItem(new string[] { release.Version, new DateTime(release.ReleasedTicks).ToShortDateString(), release.ReleaseNotes }) { Tag = release }).SubItems[1].Tag = release.ReleasedTicks;
+        }
+
+        /// <summary>Sorts by the clicked column (dates by their value); a second click reverses the order.</summary>
+        private void ListView1_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            ListView1.Sorting = ListView1.Sorting == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+            ListView1.ListViewItemSorter = new ColumnSortSettings(e.Column, ListView1.Sorting);
         }
 
         private void Button2_Click(object sender, EventArgs e)

@@ -156,14 +156,14 @@ namespace App.Purchase
             }
         }
 
-        /// <summary>Starts the countdown, once per form: until it ends the window stays open.</summary>
+        /// <summary>Starts the countdown at each showing: until it ends the window stays open.</summary>
         private void PurchaseReminderForm_Shown(object sender, EventArgs e)
         {
             if (!isCountdownStarted)
             {
                 isCountdownStarted = true;
                 ToolStrip1.Enabled = false;
-                stopwatch.Start();
+                stopwatch.Restart();
                 Timer1.Start();
                 Timer1_Tick(Timer1, e);
             }
@@ -191,6 +191,7 @@ namespace App.Purchase
 
         private void PurchaseReminderForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            isCountdownStarted = false;
         }
 
         private void ToolStripButton1_Click(object sender, EventArgs e)

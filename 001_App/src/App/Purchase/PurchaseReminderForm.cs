@@ -89,7 +89,7 @@ namespace App.Purchase
         /// </summary>
         internal bool isClosing;
         /// <summary>
-        /// False until the countdown begins, so it is started at most once per form.
+        /// False until the countdown begins, so it is started at most once per showing.
         /// </summary>
         internal bool isCountdownStarted;
 
