@@ -17,6 +17,8 @@ internal partial class MainForm
 		try
 		{
 			AppSettings.Load();
+			TextBoxScheduleLocation.Text = AppSettings.SecondaryTransferQueue.DestinationPath;
+			TextBoxGuardLocation.Text = AppSettings.GuardTransferQueue.DestinationPath;
 			CheckOptions();
 			TimerBackupStatus.Start();
 			BackgroundWorkerLicenseCheck.RunWorkerAsync();
@@ -346,6 +348,12 @@ internal partial class MainForm
 	private void TreeViewBrowse_AfterSelect(object sender, TreeViewEventArgs e)
 	{
 		TrustVerifier.ShowBrowseFolder(this, e.Node);
+	}
+
+	private void TreeViewBrowse_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+	{
+		if (e.Button == MouseButtons.Right)
+			TreeViewBrowse.SelectedNode = e.Node;
 	}
 
 	private void ListViewBrowse_ColumnClick(object sender, ColumnClickEventArgs e)
