@@ -413,9 +413,12 @@ internal partial class SettingsForm
         }
     }
 
+    private int reserveSortColumn;
+
     private void ListViewReserveCopies_ColumnClick(object sender, ColumnClickEventArgs e)
     {
-        ListViewReserveCopies.Sorting = ListViewReserveCopies.Sorting == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+        ListViewReserveCopies.Sorting = e.Column == reserveSortColumn && ListViewReserveCopies.Sorting == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+        reserveSortColumn = e.Column;
         ListViewReserveCopies.ListViewItemSorter = new Retention.ColumnSorter(e.Column, ListViewReserveCopies.Sorting);
     }
 

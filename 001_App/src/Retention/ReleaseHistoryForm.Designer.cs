@@ -122,10 +122,13 @@ namespace Retention
                 ListView1.Items.Add(new ListViewItem(new string[] { release.Version, new DateTime(release.ReleasedTicks).ToShortDateString(), release.ReleaseNotes }) { Tag = release }).SubItems[1].Tag = release.ReleasedTicks;
         }
 
+        private int sortColumn;
+
         /// <summary>Sorts by the clicked column (dates by their value); a second click reverses the order.</summary>
         private void ListView1_ColumnClick(object sender, ColumnClickEventArgs e)
         {
-            ListView1.Sorting = ListView1.Sorting == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+            ListView1.Sorting = e.Column == sortColumn && ListView1.Sorting == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+            sortColumn = e.Column;
             ListView1.ListViewItemSorter = new ColumnSortSettings(e.Column, ListView1.Sorting);
         }
 
