@@ -123,16 +123,32 @@ namespace BackupApp.Tests
         public void PropertiesReadBackTheCommentTheUserAndAFileThatCouldNotBeRead()
         {
             Profiles.BackupProfile profile = Profile();
-            profile.Comment = "Before %name% update";
+            profile.Comment = "Über %name% update";
             string locked = Path.Combine(AppSettings.UserProfilePath, "prefs.js");
             string archive;
             using (new FileStream(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
                 archive = Run(profile);
 
             UpdateInfo info = ErrorReporting.TrustVerifier.ReadBackupInfo(archive);
-            Assert.Equal("Before " + AppSettings.GetUpdateInfo().Name + " update", info.ReleaseNotes);
+            Assert.Equal("Über " + AppSettings.GetUpdateInfo().Name + " update", info.ReleaseNotes);
             Assert.Equal(Environment.UserName, info.Publisher);
             Assert.StartsWith(locked + ": ", Assert.Single(info.Dependencies));
+        }
+
+        [Fact]
+        public void NonLatinNamesAndCommentComeBackFromTheArchiveAsWritten()
+        {
+            File.WriteAllText(Path.Combine(AppSettings.UserProfilePath, "Отчёт.txt"), "report");
+            File.WriteAllText(Path.Combine(AppSettings.UserProfilePath, "Запис.txt"), "record");
+            Profiles.BackupProfile profile = Profile();
+            profile.Comment = "Перед обновлением";
+            string archive = Run(profile);
+
+            string target = Path.Combine(root, "out");
+            ErrorReporting.TrustVerifier.ExtractEntries(archive, null, new[] { "" }, "", target, false, null);
+            Assert.Equal("report", File.ReadAllText(Path.Combine(target, "Отчёт.txt")));
+            Assert.Equal("record", File.ReadAllText(Path.Combine(target, "Запис.txt")));
+            Assert.Equal("Перед обновлением", ErrorReporting.TrustVerifier.ReadBackupInfo(archive).ReleaseNotes);
         }
 
         [Fact]

@@ -125,10 +125,16 @@ namespace AppCore
             foreach (string name in SavedFields)
                 values[name] = Field(name).GetValue(null);
             Directory.CreateDirectory(DataPath);
-            using (FileStream stream = File.Create(SettingsFile))
+            // Written beside it and then put in its place in one step, so a reader never sees it half-written.
+            string written = Path.Combine(DataPath, Path.GetRandomFileName());
+            using (FileStream stream = File.Create(written))
             {
                 Formatter().Serialize(stream, values);
             }
+            if (File.Exists(SettingsFile))
+                File.Replace(written, SettingsFile, null);
+            else
+                File.Move(written, SettingsFile);
             SettingsFileTime = File.GetLastWriteTimeUtc(SettingsFile);
         }
 
@@ -149,7 +155,7 @@ namespace AppCore
 
         private static Dictionary<string, object> Read()
         {
-            using (FileStream stream = File.OpenRead(SettingsFile))
+            using (FileStream stream = new FileStream(SettingsFile, FileMode.Open, FileAccess.Read, FileShare.Read | FileShare.Delete))
             {
                 return (Dictionary<string, object>)Formatter().Deserialize(stream);
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using AppCore;
 using BackupApp;
@@ -211,7 +212,12 @@ namespace ErrorReporting
             FileInfo file = new FileInfo(fileName);
             using (ZipFile zip = ZipFile.Read(fileName))
             {
-                string[] comment = (zip.Comment ?? "").Split(new[] { BackupInfoMarker }, 2, StringSplitOptions.None);
+                // The comment is in UTF-8 only where the default code page cannot hold it (see CreateArchive); its bytes tell which.
+                byte[] raw = ZipFile.DefaultEncoding.GetBytes(zip.Comment ?? "");
+                string text = Encoding.UTF8.GetString(raw);
+                if (!Encoding.UTF8.GetBytes(text).SequenceEqual(raw) || ZipFile.DefaultEncoding.GetString(ZipFile.DefaultEncoding.GetBytes(text)) == text)
+                    text = zip.Comment ?? "";
+                string[] comment = text.Split(new[] { BackupInfoMarker }, 2, StringSplitOptions.None);
                 string[] info = comment.Length > 1 ? comment[1].Split(new[] { "\r\n" }, StringSplitOptions.None) : new string[5];
                 return new UpdateInfo
                 {

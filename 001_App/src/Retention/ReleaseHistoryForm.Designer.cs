@@ -119,12 +119,16 @@ namespace Retention
         {
             Label21.Text = "Installed version: " + typeof(TrustVerifier).Assembly.GetName().Version;
             foreach (UpdateInfo release in Releases)
-                ListView1.Items.Add(new ListViewItem(new string[] { release.Version, new DateTime(release.ReleasedTicks).ToShortDateString(), release.ReleaseNotes }) { Tag = release }).SubItems[1].Tag = release.ReleasedTicks;
+            {
+                ListViewItem item = ListView1.Items.Add(new ListViewItem(new string[] { release.Version, new DateTime(release.ReleasedTicks).ToShortDateString(), release.ReleaseNotes }) { Tag = release });
+                item.SubItems[0].Tag = new Version(release.Version);
+                item.SubItems[1].Tag = release.ReleasedTicks;
+            }
         }
 
         private int sortColumn;
 
-        /// <summary>Sorts by the clicked column (dates by their value); a second click reverses the order.</summary>
+        /// <summary>Sorts by the clicked column (versions and dates by their value); a second click reverses the order.</summary>
         private void ListView1_ColumnClick(object sender, ColumnClickEventArgs e)
         {
             ListView1.Sorting = e.Column == sortColumn && ListView1.Sorting == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
