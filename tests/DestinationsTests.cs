@@ -104,6 +104,21 @@ namespace BackupApp.Tests
         }
 
         [Fact]
+        public void TheNasLoginShowsItsCancelOkAndTestButtonsInFront()
+        {
+            using (Accounts.SettingsForm form = new Accounts.SettingsForm())
+            {
+                form.Show();
+                foreach (string name in new[] { "ButtonCancel", "ButtonOk", "Button3" })
+                {
+                    Control button = form.Controls.Find(name, true)[0], box = button.Parent;
+                    Assert.True(box.ClientRectangle.Contains(button.Bounds), name);
+                    Assert.Same(box, form.GetChildAtPoint(new System.Drawing.Point(box.Left + button.Left + 1, box.Top + button.Bottom - 1), GetChildAtPointSkip.Invisible));
+                }
+            }
+        }
+
+        [Fact]
         public void CopyToALocalTargetCopiesTheArchiveIntoItsFolder()
         {
             string archive = Path.Combine(NewFolder(), "backup.zip");

@@ -115,11 +115,13 @@ namespace BackupApp.Tests
             AppSettings.SecondaryTransferQueue.DestinationPath = target;
             AppSettings.Save();
             AppSettings.SecondaryTransferQueue.DestinationPath = "";
+            string folder = null;
 
             Run(() =>
             {
                 // Mono posts the worker's events to the first thread that made a window; here they go to this window.
                 Forms.MainForm form = new Forms.MainForm();
+                folder = form.Processor.Path;
                 form.Load += (s, e) => SynchronizationContext.SetSynchronizationContext(new FormContext(form));
                 Application.Run(form);
             });
@@ -128,6 +130,9 @@ namespace BackupApp.Tests
             Assert.Equal(archive, AppSettings.LastBackup.Path);
             Assert.Equal(App.Logging.ProductLine.Success, AppSettings.LastBackup.Result);
             Assert.Equal("", AppSettings.PrimaryTransferQueue.DestinationPath);
+            // the task window's folder is named after the company, the product and the profile folder
+            Assert.Contains(AppSettings.PathConstants.VendorName, folder);
+            Assert.Contains(AppSettings.PathConstants.ApplicationFolderName, folder);
         }
 
         private sealed class FormContext : SynchronizationContext

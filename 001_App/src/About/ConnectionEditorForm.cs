@@ -638,7 +638,7 @@ namespace About
 				sessionOptions.UserName = TextBoxScpUser.Text;
 				sessionOptions.Password = TextBoxScpPassword.Text;
 				sessionOptions.SshHostKeyPolicy = SshHostKeyPolicy.AcceptNew;
-				SessionBrowserForm browser = new SessionBrowserForm();
+				using SessionBrowserForm browser = new SessionBrowserForm();
 				browser.sessionOptions = sessionOptions;
 				// The folder box changes only when the browser closes with OK; cancelling keeps
 				// whatever was typed.
@@ -809,7 +809,7 @@ namespace About
 				{
 					sessionOptions.Secure = true;
 				}
-				SessionBrowserForm browser = new SessionBrowserForm();
+				using SessionBrowserForm browser = new SessionBrowserForm();
 				browser.sessionOptions = sessionOptions;
 				if (browser.ShowDialog() == DialogResult.OK)
 				{
@@ -1168,7 +1168,7 @@ namespace About
 		{
 			try
 			{
-				SessionBrowserForm browser = new SessionBrowserForm();
+				using SessionBrowserForm browser = new SessionBrowserForm();
 				browser.sessionOptions = TrustVerifier.FtpOptions(this);
 				if (browser.ShowDialog() == DialogResult.OK)
 				{
@@ -1185,7 +1185,7 @@ namespace About
 		{
 			try
 			{
-				SessionBrowserForm browser = new SessionBrowserForm();
+				using SessionBrowserForm browser = new SessionBrowserForm();
 				browser.sessionOptions = TrustVerifier.Options(Protocol.Sftp, TextBoxSftpHost, NumericUpDownSftpPort, NumericUpDownSftpTimeout, TextBoxSftpUser, TextBoxSftpPassword);
 				if (browser.ShowDialog() == DialogResult.OK)
 				{

@@ -104,7 +104,7 @@ internal partial class SettingsForm : Form
         _ButtonCancel.ContextMenuStrip = _ContextMenuStrip1;
         _ButtonCancel.Image = (resources.GetObject("ButtonCancel.Image") as global::System.Drawing.Image);
         _ButtonCancel.ImageAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
-        _ButtonCancel.Location = new global::System.Drawing.Point(340, 40);
+        _ButtonCancel.Location = new global::System.Drawing.Point(4, 40);
         _ButtonCancel.Name = "ButtonCancel";
         _ButtonCancel.Size = new global::System.Drawing.Size(100, 35);
         _ButtonCancel.TabIndex = 7;
@@ -119,7 +119,7 @@ internal partial class SettingsForm : Form
         _ButtonOk.Enabled = false;
         _ButtonOk.Image = (resources.GetObject("ButtonOk.Image") as global::System.Drawing.Image);
         _ButtonOk.ImageAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
-        _ButtonOk.Location = new global::System.Drawing.Point(340, 220);
+        _ButtonOk.Location = new global::System.Drawing.Point(4, 220);
         _ButtonOk.Name = "ButtonOk";
         _ButtonOk.Size = new global::System.Drawing.Size(100, 35);
         _ButtonOk.TabIndex = 8;
@@ -253,7 +253,7 @@ internal partial class SettingsForm : Form
         _Button3.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
         _Button3.Image = (resources.GetObject("Button3.Image") as global::System.Drawing.Image);
         _Button3.ImageAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
-        _Button3.Location = new global::System.Drawing.Point(340, 265);
+        _Button3.Location = new global::System.Drawing.Point(4, 265);
         _Button3.Name = "Button3";
         _Button3.Size = new global::System.Drawing.Size(100, 35);
         _Button3.TabIndex = 31;
@@ -270,8 +270,8 @@ internal partial class SettingsForm : Form
         Controls.Add(_TextBox1);
         Controls.Add(_Button1);
         Controls.Add(_GroupBox2);
-        Controls.Add(_GroupBox1);
         Controls.Add(_GroupBox3);
+        Controls.Add(_GroupBox1);
         FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedSingle;
         KeyPreview = true;
         MaximizeBox = false;

@@ -50,12 +50,12 @@ namespace Reporting
 
         internal struct ApplicationConstants
         {
-            public static readonly string CompanyName;
-            public static readonly string ProductName;
+            public static readonly string CompanyName = AppCore.AppSettings.PathConstants.VendorName;
+            public static readonly string ProductName = AppCore.AppSettings.PathConstants.ProductFolderName;
             public static readonly string ProductVersion;
             public static readonly string Copyright;
             public static readonly DateTime BuildDate;
-            public static readonly string ProductFolder;
+            public static readonly string ProductFolder = AppCore.AppSettings.PathConstants.ApplicationFolderName;
             public static readonly string SupportEmail;
             public static readonly string WebsiteUrl;
             public static readonly string[] Folders;
