@@ -1,0 +1,4 @@
+namespace Accounts
+{
+    internal enum AccountInfo { Days, Weeks, Months, Years }
+}

@@ -1,0 +1,4 @@
+namespace App.Logging
+{
+    internal enum ProductLine { Success, Warning, Failure }
+}

@@ -1,0 +1,4 @@
+namespace AppCore
+{
+    internal enum ProductEdition { Free, Licensed }
+}

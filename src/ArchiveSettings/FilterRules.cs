@@ -1,0 +1,6 @@
+namespace ArchiveSettings
+{
+    internal class FilterRules
+    {
+    }
+}

@@ -1,0 +1,4 @@
+namespace ArchiveSettings
+{
+    internal enum RetentionPolicy { Minutes, Hours, Days }
+}

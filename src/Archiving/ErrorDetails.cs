@@ -1,0 +1,4 @@
+namespace Archiving
+{
+    internal enum ErrorDetails { Success, Warning, Failure }
+}

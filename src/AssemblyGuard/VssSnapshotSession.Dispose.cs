@@ -1,0 +1,10 @@
+namespace AssemblyGuard
+{
+    internal partial class VssSnapshotSession
+    {
+        public void Dispose()
+        {
+            BackupComponents.Dispose();
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace BackupApp
+{
+    internal enum PricingPlan { None }
+}

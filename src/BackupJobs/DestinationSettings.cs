@@ -1,0 +1,4 @@
+namespace BackupJobs
+{
+    internal enum DestinationSettings { Never, WhenMinimizing, InsteadOfClosing }
+}

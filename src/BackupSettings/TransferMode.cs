@@ -1,0 +1,4 @@
+namespace BackupSettings
+{
+    internal enum TransferMode { Binary, Ascii, Automatic }
+}

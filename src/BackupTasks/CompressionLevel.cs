@@ -1,0 +1,4 @@
+namespace BackupTasks
+{
+    internal enum CompressionLevel { MB, GB, TB }
+}

@@ -1,0 +1,6 @@
+namespace Backup_Task
+{
+    internal class GeneralSetting
+    {
+    }
+}

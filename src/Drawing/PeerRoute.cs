@@ -1,0 +1,4 @@
+namespace Drawing
+{
+    internal enum PeerRoute { Purchase }
+}

@@ -1,0 +1,6 @@
+namespace Encryption
+{
+    internal class ch
+    {
+    }
+}

@@ -1,0 +1,4 @@
+namespace Forms
+{
+    internal enum ExcludeRule { Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday }
+}

@@ -1,0 +1,2 @@
+/// <summary>The licence edition the program runs under.</summary>
+internal enum LicenseMode { Free, Licensed }

@@ -1,0 +1,4 @@
+namespace Messages
+{
+    internal enum TransportChannel { ZoneManager }
+}

@@ -1,0 +1,4 @@
+namespace Profiles
+{
+    internal enum ViewLayout { Never, WhenMinimizing, InsteadOfClosing }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Queueing
+{
+    internal class DialogForm : Form
+    {
+    }
+}

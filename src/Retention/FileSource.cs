@@ -1,0 +1,4 @@
+namespace Retention
+{
+    internal enum FileSource { Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday }
+}

@@ -1,0 +1,4 @@
+namespace Scheduling
+{
+    internal enum Signature { B, KB, MB, GB, TB, PB }
+}

@@ -1,0 +1,4 @@
+namespace Security
+{
+    internal enum Certificate { None, Automatic, Custom }
+}

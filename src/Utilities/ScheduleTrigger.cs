@@ -1,0 +1,4 @@
+namespace Utilities
+{
+    internal enum ScheduleTrigger { Seconds, Minutes, Hours }
+}

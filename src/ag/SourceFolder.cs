@@ -1,0 +1,6 @@
+namespace ag
+{
+    internal class SourceFolder
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace c
+{
+    internal class FileSource
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace h
+{
+    internal class HostSettings
+    {
+    }
+}

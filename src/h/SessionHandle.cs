@@ -1,0 +1,4 @@
+namespace h
+{
+    internal enum SessionHandle { Local, Network, Remote }
+}

@@ -1,0 +1,6 @@
+namespace t
+{
+    internal class ProgressStore
+    {
+    }
+}
