@@ -64,7 +64,7 @@ namespace BackupApp.Tests
         public void OkOnAFilledLocalTabAddsTheTargetToTheSettingsProfile()
         {
             BackupProfile profile = AppCore.AppSettings.NewProfile();
-            t.am.Forms.BackupSettings.backupOptions = profile;
+            Accounts.MyProviders.Forms.BackupSettings.backupOptions = profile;
             string folder = NewFolder();
             ConnectionEditorForm form = new ConnectionEditorForm { selectedMode = SessionHandle.Local };
             form.Show();
@@ -85,9 +85,9 @@ namespace BackupApp.Tests
             BackupProfile profile = AppCore.AppSettings.NewProfile();
             SftpTarget target = new SftpTarget { TargetName = "Copy", Connection = SessionHandle.Local, LocalPath = NewFolder(), Enabled = true };
             profile.Targets.Add(target);
-            Encryption.SettingsForm settings = t.am.Forms.BackupSettings;
+            Encryption.SettingsForm settings = Accounts.MyProviders.Forms.BackupSettings;
             settings.backupOptions = profile;
-            settings.gyo();
+            settings.FillReserveCopies();
             IntPtr handle = settings.ListViewReserveCopies.Handle;
             settings.ListViewReserveCopies.Items[0].Selected = true;
             using (Timer editor = new Timer { Interval = 200, Enabled = true })
@@ -135,9 +135,9 @@ namespace BackupApp.Tests
         {
             using (ConnectionEditorForm form = new ConnectionEditorForm())
             {
-                Assert.Equal("dav.example.com", TrustVerifier.dzv("dav.example.com/remote/dav", form));
+                Assert.Equal("dav.example.com", TrustVerifier.WebdavHost("dav.example.com/remote/dav", form));
                 Assert.Equal(0m, form.NumericUpDownWebdavPort.Value);
-                Assert.Equal("127.0.0.1", TrustVerifier.dzv("http://127.0.0.1:8080/dav/x", form));
+                Assert.Equal("127.0.0.1", TrustVerifier.WebdavHost("http://127.0.0.1:8080/dav/x", form));
                 Assert.Equal(8080m, form.NumericUpDownWebdavPort.Value);
             }
         }

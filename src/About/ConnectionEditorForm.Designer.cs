@@ -81,7 +81,7 @@ namespace About
 		/// Load fills the tab of selectedMode / selectedProtocol from siteStore, or with the defaults,
 		/// and leaves only that tab, the one OK saves. Escape closes.
 		/// </summary>
-		private void __n4bf5122f344554c53bde2ebb(object sender, EventArgs e)
+		private void ConnectionEditorForm_FormEvent(object sender, EventArgs e)
 		{
 			try
 			{
@@ -150,12 +150,12 @@ namespace About
 		}
 
 		/// <summary>Shown runs the check of the filled tab.</summary>
-		private void __ndbc1b4c900ffe48d575b5da5(object sender, EventArgs e)
+		private void ConnectionEditorForm_Shown(object sender, EventArgs e)
 		{
 			TabControl1_SelectedIndexChanged(sender, e);
 		}
 
-		private void gzj()
+		private void InitializeComponent()
 		{
 			Func<int, int, int, int, Rectangle> R = (x, y, width, height) => new Rectangle(x, y, width, height);
 			components = new Container();
@@ -204,7 +204,7 @@ namespace About
 				NumericUpDownFtpTimeout = new NumericUpDown { Bounds = R(365, 98, 70, 23) },
 				_LabelFtpPassword = new Label { Bounds = R(12, 133, 100, 20), Text = "Password:" },
 				TextBoxFtpPassword = new TextBox { Bounds = R(120, 130, 180, 23), UseSystemPasswordChar = true },
-				CheckBoxShowFtpPassword = new CheckBox { Bounds = R(305, 129, 26, 25), Appearance = Appearance.Button, Image = cg.Eye_16x },
+				CheckBoxShowFtpPassword = new CheckBox { Bounds = R(305, 129, 26, 25), Appearance = Appearance.Button, Image = Resources.Eye_16x },
 				ButtonFtpTest = new Button { Bounds = R(340, 129, 95, 25), Text = "Test" },
 				_LabelFtpEncryption = new Label { Bounds = R(12, 165, 100, 20), Text = "Encryption:" },
 				ComboBoxFtpEncryption = new ComboBox { Bounds = R(120, 162, 180, 23), DropDownStyle = ComboBoxStyle.DropDownList, Items = { "None", "TLS/SSL explicit" } },
@@ -216,7 +216,7 @@ namespace About
 				TextBoxFtpFolder = new TextBox { Bounds = R(120, 258, 280, 23) },
 				ButtonFtpFolder = new Button { Bounds = R(405, 257, 30, 25), Text = "..." },
 			});
-			ToolTip1.SetToolTip(CheckBoxShowFtpPassword, cg.ShowPassword);
+			ToolTip1.SetToolTip(CheckBoxShowFtpPassword, Resources.ShowPassword);
 			TabPageSftp = new TabPage { Text = "SFTP" };
 			TabPageSftp.Controls.AddRange(new Control[]
 			{
@@ -233,13 +233,13 @@ namespace About
 				NumericUpDownSftpTimeout = new NumericUpDown { Bounds = R(365, 98, 70, 23) },
 				_LabelSftpPassword = new Label { Bounds = R(12, 133, 100, 20), Text = "Password:" },
 				TextBoxSftpPassword = new TextBox { Bounds = R(120, 130, 180, 23), UseSystemPasswordChar = true },
-				CheckBoxShowSftpPassword = new CheckBox { Bounds = R(305, 129, 26, 25), Appearance = Appearance.Button, Image = cg.Eye_16x },
+				CheckBoxShowSftpPassword = new CheckBox { Bounds = R(305, 129, 26, 25), Appearance = Appearance.Button, Image = Resources.Eye_16x },
 				ButtonSftpTest = new Button { Bounds = R(340, 129, 95, 25), Text = "Test" },
 				_LabelSftpFolder = new Label { Bounds = R(12, 165, 100, 20), Text = "Folder:" },
 				TextBoxSftpFolder = new TextBox { Bounds = R(120, 162, 280, 23) },
 				ButtonSftpFolder = new Button { Bounds = R(405, 161, 30, 25), Text = "..." },
 			});
-			ToolTip1.SetToolTip(CheckBoxShowSftpPassword, cg.ShowPassword);
+			ToolTip1.SetToolTip(CheckBoxShowSftpPassword, Resources.ShowPassword);
 			TabPageScp = new TabPage { Text = "SCP" };
 			TabPageScp.Controls.AddRange(new Control[]
 			{
@@ -256,13 +256,13 @@ namespace About
 				NumericUpDownScpTimeout = new NumericUpDown { Bounds = R(365, 98, 70, 23) },
 				_LabelScpPassword = new Label { Bounds = R(12, 133, 100, 20), Text = "Password:" },
 				TextBoxScpPassword = new TextBox { Bounds = R(120, 130, 180, 23), UseSystemPasswordChar = true },
-				CheckBoxShowScpPassword = new CheckBox { Bounds = R(305, 129, 26, 25), Appearance = Appearance.Button, Image = cg.Eye_16x },
+				CheckBoxShowScpPassword = new CheckBox { Bounds = R(305, 129, 26, 25), Appearance = Appearance.Button, Image = Resources.Eye_16x },
 				ButtonScpTest = new Button { Bounds = R(340, 129, 95, 25), Text = "Test" },
 				_LabelScpFolder = new Label { Bounds = R(12, 165, 100, 20), Text = "Folder:" },
 				TextBoxScpFolder = new TextBox { Bounds = R(120, 162, 280, 23) },
 				ButtonScpFolder = new Button { Bounds = R(405, 161, 30, 25), Text = "..." },
 			});
-			ToolTip1.SetToolTip(CheckBoxShowScpPassword, cg.ShowPassword);
+			ToolTip1.SetToolTip(CheckBoxShowScpPassword, Resources.ShowPassword);
 			TabPageWebDav = new TabPage { Text = "WebDAV" };
 			TabPageWebDav.Controls.AddRange(new Control[]
 			{
@@ -279,7 +279,7 @@ namespace About
 				NumericUpDownWebdavTimeout = new NumericUpDown { Bounds = R(365, 98, 70, 23) },
 				LabelWebdavPassword = new Label { Bounds = R(12, 133, 100, 20), Text = "Password:" },
 				TextBoxWebdavPassword = new TextBox { Bounds = R(120, 130, 180, 23), UseSystemPasswordChar = true },
-				CheckBoxShowWebdavPassword = new CheckBox { Bounds = R(305, 129, 26, 25), Appearance = Appearance.Button, Image = cg.Eye_16x },
+				CheckBoxShowWebdavPassword = new CheckBox { Bounds = R(305, 129, 26, 25), Appearance = Appearance.Button, Image = Resources.Eye_16x },
 				ButtonWebdavTest = new Button { Bounds = R(340, 129, 95, 25), Text = "Test" },
 				LabelWebdavEncryption = new Label { Bounds = R(12, 165, 100, 20), Text = "Encryption:" },
 				ComboBoxWebdavEncryption = new ComboBox { Bounds = R(120, 162, 180, 23), DropDownStyle = ComboBoxStyle.DropDownList, Items = { "None (HTTP)", "TLS/SSL (HTTPS)" } },
@@ -287,7 +287,7 @@ namespace About
 				TextBoxWebdavFolder = new TextBox { Bounds = R(120, 194, 280, 23) },
 				ButtonWebdavFolder = new Button { Bounds = R(405, 193, 30, 25), Text = "..." },
 			});
-			ToolTip1.SetToolTip(CheckBoxShowWebdavPassword, cg.ShowPassword);
+			ToolTip1.SetToolTip(CheckBoxShowWebdavPassword, Resources.ShowPassword);
 			TabControl1 = new TabControl { Bounds = R(12, 12, 456, 330) };
 			TabControl1.TabPages.AddRange(new TabPage[] { TabPageLocal, TabPageNetwork, TabPageFtp, TabPageSftp, TabPageScp, TabPageWebDav });
 			_LabelFooterLine = new Label { Bounds = R(0, 394, 480, 6), BackColor = Color.FromArgb(231, 147, 34) };

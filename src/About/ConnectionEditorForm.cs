@@ -505,16 +505,16 @@ namespace About
 
 		/// <summary>
 		/// One handler serves closing, closed, key-down and load. All handlers are attached before
-		/// gzj runs, so events raised during it already reach them.
+		/// InitializeComponent runs, so events raised during it already reach them.
 		/// </summary>
 		public ConnectionEditorForm()
 		{
-			FormClosing += __n4bf5122f344554c53bde2ebb;
-			FormClosed += __n4bf5122f344554c53bde2ebb;
-			KeyDown += __n4bf5122f344554c53bde2ebb;
-			Load += __n4bf5122f344554c53bde2ebb;
-			base.Shown += __ndbc1b4c900ffe48d575b5da5;
-			gzj();
+			FormClosing += ConnectionEditorForm_FormEvent;
+			FormClosed += ConnectionEditorForm_FormEvent;
+			KeyDown += ConnectionEditorForm_FormEvent;
+			Load += ConnectionEditorForm_FormEvent;
+			base.Shown += ConnectionEditorForm_Shown;
+			InitializeComponent();
 		}
 
 		/// <summary>
@@ -523,12 +523,12 @@ namespace About
 		/// </summary>
 		private void TextBoxSftpName_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.hgu(this);
+			TrustVerifier.CheckSftpTab(this);
 		}
 
 		private void TextBoxSftpFolder_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.hgu(this);
+			TrustVerifier.CheckSftpTab(this);
 		}
 
 		private void CheckBoxShowSftpPassword_CheckedChanged(object sender, EventArgs e)
@@ -537,23 +537,23 @@ namespace About
 			{
 				if (CheckBoxShowSftpPassword.Checked)
 				{
-					CheckBoxShowSftpPassword.Image = cg.EyeClosed_16x;
-					ToolTip1.SetToolTip(CheckBoxShowSftpPassword, cg.HidePassword);
+					CheckBoxShowSftpPassword.Image = Resources.EyeClosed_16x;
+					ToolTip1.SetToolTip(CheckBoxShowSftpPassword, Resources.HidePassword);
 					TextBoxSftpPassword.UseSystemPasswordChar = false;
 				}
 				else
 				{
-					CheckBoxShowSftpPassword.Image = cg.Eye_16x;
-					ToolTip1.SetToolTip(CheckBoxShowSftpPassword, cg.ShowPassword);
+					CheckBoxShowSftpPassword.Image = Resources.Eye_16x;
+					ToolTip1.SetToolTip(CheckBoxShowSftpPassword, Resources.ShowPassword);
 					TextBoxSftpPassword.UseSystemPasswordChar = true;
 				}
-				TrustVerifier.hgu(this);
+				TrustVerifier.CheckSftpTab(this);
 			}
 			catch (Exception ex)
 			{
 				// Every handler logs the exception first and then shows its message. The caption
 				// is always the vendor name, a resolved separator and the product folder name.
-				PathDefaults.atk(stringResolver(107352264), ex);
+				PathDefaults.LogException(stringResolver(107352264), ex);
 				MessageBox.Show(stringResolver(107352287) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
@@ -587,7 +587,7 @@ namespace About
 					// Open throws on any failure, such as a bad host, credentials or timeout. The
 					// success box is reached only when the connection really opened.
 					session.Open(sessionOptions);
-					MessageBox.Show(cg.ConnectionTestSuccess, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(Resources.ConnectionTestSuccess, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				finally
 				{
@@ -599,7 +599,7 @@ namespace About
 			}
 			catch (Exception ex)
 			{
-				PathDefaults.atk(stringResolver(107352278), ex);
+				PathDefaults.LogException(stringResolver(107352278), ex);
 				MessageBox.Show(stringResolver(107352237) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
@@ -609,17 +609,17 @@ namespace About
 		/// </summary>
 		private void TextBoxScpName_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.dzv(this);
+			TrustVerifier.CheckScpTab(this);
 		}
 
 		private void TextBoxScpHost_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.dzv(this);
+			TrustVerifier.CheckScpTab(this);
 		}
 
 		private void TextBoxScpUser_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.dzv(this);
+			TrustVerifier.CheckScpTab(this);
 		}
 
 		/// <summary>
@@ -649,29 +649,29 @@ namespace About
 			}
 			catch (Exception ex)
 			{
-				PathDefaults.atk(stringResolver(107352228), ex);
+				PathDefaults.LogException(stringResolver(107352228), ex);
 				MessageBox.Show(stringResolver(107352251) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
 		private void TextBoxScpPassword_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.dzv(this);
+			TrustVerifier.CheckScpTab(this);
 		}
 
 		private void TextBoxScpFolder_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.dzv(this);
+			TrustVerifier.CheckScpTab(this);
 		}
 
 		private void NumericUpDownScpPort_ValueChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.dzv(this);
+			TrustVerifier.CheckScpTab(this);
 		}
 
 		private void NumericUpDownScpTimeout_ValueChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.dzv(this);
+			TrustVerifier.CheckScpTab(this);
 		}
 
 		private void CheckBoxShowScpPassword_CheckedChanged(object sender, EventArgs e)
@@ -680,21 +680,21 @@ namespace About
 			{
 				if (CheckBoxShowScpPassword.Checked)
 				{
-					CheckBoxShowScpPassword.Image = cg.EyeClosed_16x;
-					ToolTip1.SetToolTip(CheckBoxShowScpPassword, cg.HidePassword);
+					CheckBoxShowScpPassword.Image = Resources.EyeClosed_16x;
+					ToolTip1.SetToolTip(CheckBoxShowScpPassword, Resources.HidePassword);
 					TextBoxScpPassword.UseSystemPasswordChar = false;
 				}
 				else
 				{
-					CheckBoxShowScpPassword.Image = cg.Eye_16x;
-					ToolTip1.SetToolTip(CheckBoxShowScpPassword, cg.ShowPassword);
+					CheckBoxShowScpPassword.Image = Resources.Eye_16x;
+					ToolTip1.SetToolTip(CheckBoxShowScpPassword, Resources.ShowPassword);
 					TextBoxScpPassword.UseSystemPasswordChar = true;
 				}
-				TrustVerifier.dzv(this);
+				TrustVerifier.CheckScpTab(this);
 			}
 			catch (Exception ex)
 			{
-				PathDefaults.atk(stringResolver(107352210), ex);
+				PathDefaults.LogException(stringResolver(107352210), ex);
 				MessageBox.Show(stringResolver(107352201) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
@@ -716,7 +716,7 @@ namespace About
 				{
 					session.SessionLogPath = Path.GetTempPath() + stringResolver(107359256);
 					session.Open(sessionOptions);
-					MessageBox.Show(cg.ConnectionTestSuccess, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(Resources.ConnectionTestSuccess, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				finally
 				{
@@ -728,19 +728,19 @@ namespace About
 			}
 			catch (Exception ex)
 			{
-				PathDefaults.atk(stringResolver(107352224), ex);
+				PathDefaults.LogException(stringResolver(107352224), ex);
 				MessageBox.Show(stringResolver(107352215) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
 		private void TextBoxWebdavName_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.hgz(this);
+			TrustVerifier.CheckWebdavTab(this);
 		}
 
 		private void TextBoxWebdavUser_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.hgz(this);
+			TrustVerifier.CheckWebdavTab(this);
 		}
 
 		private void TextBoxWebdavHost_Leave(object sender, EventArgs e)
@@ -763,7 +763,7 @@ namespace About
 				text = text.Replace(stringResolver(107352180), stringResolver(107352143));
 				// The returned host replaces the box text, which is why this runs on Leave and not
 				// on every keystroke.
-				string host = TrustVerifier.dzv(text, this);
+				string host = TrustVerifier.WebdavHost(text, this);
 				TextBoxWebdavHost.Text = host;
 				// The folder box is overwritten only when the trimmed text differs from the
 				// resolved comparison string and something is left after the host is taken out.
@@ -775,14 +775,14 @@ namespace About
 			}
 			catch (Exception ex)
 			{
-				PathDefaults.atk(stringResolver(107352138), ex);
+				PathDefaults.LogException(stringResolver(107352138), ex);
 				MessageBox.Show(stringResolver(107352161) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
 		private void TextBoxWebdavPassword_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.hgz(this);
+			TrustVerifier.CheckWebdavTab(this);
 		}
 
 		private void ButtonWebdavFolder_Click(object sender, EventArgs e)
@@ -818,19 +818,19 @@ namespace About
 			}
 			catch (Exception ex)
 			{
-				PathDefaults.atk(stringResolver(107352152), ex);
+				PathDefaults.LogException(stringResolver(107352152), ex);
 				MessageBox.Show(stringResolver(107352623) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
 		private void TextBoxWebdavFolder_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.hgz(this);
+			TrustVerifier.CheckWebdavTab(this);
 		}
 
 		private void NumericUpDownWebdavPort_ValueChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.hgz(this);
+			TrustVerifier.CheckWebdavTab(this);
 		}
 
 		private void ComboBoxWebdavEncryption_SelectedIndexChanged(object sender, EventArgs e)
@@ -850,23 +850,23 @@ namespace About
 				{
 					NumericUpDownWebdavPort.Value = new decimal(443L);
 				}
-				TrustVerifier.hgz(this);
+				TrustVerifier.CheckWebdavTab(this);
 			}
 			catch (Exception ex)
 			{
-				PathDefaults.atk(stringResolver(107352614), ex);
+				PathDefaults.LogException(stringResolver(107352614), ex);
 				MessageBox.Show(stringResolver(107352637) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
 		private void NumericUpDownWebdavTimeout_ValueChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.hgz(this);
+			TrustVerifier.CheckWebdavTab(this);
 		}
 
 		private void TextBoxWebdavHost_TextChanged(object sender, EventArgs e)
 		{
-			TrustVerifier.hgz(this);
+			TrustVerifier.CheckWebdavTab(this);
 		}
 
 		private void CheckBoxShowWebdavPassword_CheckedChanged(object sender, EventArgs e)
@@ -875,21 +875,21 @@ namespace About
 			{
 				if (CheckBoxShowWebdavPassword.Checked)
 				{
-					CheckBoxShowWebdavPassword.Image = cg.EyeClosed_16x;
-					ToolTip1.SetToolTip(CheckBoxShowWebdavPassword, cg.HidePassword);
+					CheckBoxShowWebdavPassword.Image = Resources.EyeClosed_16x;
+					ToolTip1.SetToolTip(CheckBoxShowWebdavPassword, Resources.HidePassword);
 					TextBoxWebdavPassword.UseSystemPasswordChar = false;
 				}
 				else
 				{
-					CheckBoxShowWebdavPassword.Image = cg.Eye_16x;
-					ToolTip1.SetToolTip(CheckBoxShowWebdavPassword, cg.ShowPassword);
+					CheckBoxShowWebdavPassword.Image = Resources.Eye_16x;
+					ToolTip1.SetToolTip(CheckBoxShowWebdavPassword, Resources.ShowPassword);
 					TextBoxWebdavPassword.UseSystemPasswordChar = true;
 				}
-				TrustVerifier.hgz(this);
+				TrustVerifier.CheckWebdavTab(this);
 			}
 			catch (Exception ex)
 			{
-				PathDefaults.atk(stringResolver(107352628), ex);
+				PathDefaults.LogException(stringResolver(107352628), ex);
 				MessageBox.Show(stringResolver(107352587) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
@@ -919,7 +919,7 @@ namespace About
 				{
 					session.SessionLogPath = Path.GetTempPath() + stringResolver(107359256);
 					session.Open(sessionOptions);
-					MessageBox.Show(cg.ConnectionTestSuccess, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(Resources.ConnectionTestSuccess, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				finally
 				{
@@ -931,7 +931,7 @@ namespace About
 			}
 			catch (Exception ex)
 			{
-				PathDefaults.atk(stringResolver(107352610), ex);
+				PathDefaults.LogException(stringResolver(107352610), ex);
 				MessageBox.Show(stringResolver(107352601) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
@@ -944,39 +944,39 @@ namespace About
 		{
 			if (CheckBoxEnabled.Checked)
 			{
-				CheckBoxEnabled.Image = cg.Run_16x;
-				ToolTip1.SetToolTip(CheckBoxEnabled, cg.Disable);
+				CheckBoxEnabled.Image = Resources.Run_16x;
+				ToolTip1.SetToolTip(CheckBoxEnabled, Resources.Disable);
 			}
 			else
 			{
-				CheckBoxEnabled.Image = cg.Pause_16x;
-				ToolTip1.SetToolTip(CheckBoxEnabled, cg.Enable);
+				CheckBoxEnabled.Image = Resources.Pause_16x;
+				ToolTip1.SetToolTip(CheckBoxEnabled, Resources.Enable);
 			}
 			// Only the local and network tabs assign ButtonOk.Enabled from a returned result. The
 			// remote tabs call their method with the form and use no result here.
 			if (TabControl1.SelectedTab == TabPageLocal)
 			{
-				ButtonOk.Enabled = TrustVerifier.hgv(this);
+				ButtonOk.Enabled = TrustVerifier.IsLocalTabFilled(this);
 			}
 			else if (TabControl1.SelectedTab == TabPageNetwork)
 			{
-				ButtonOk.Enabled = TrustVerifier.hgq(this);
+				ButtonOk.Enabled = TrustVerifier.IsNetworkTabFilled(this);
 			}
 			else if (TabControl1.SelectedTab == TabPageFtp)
 			{
-				TrustVerifier.hha(this);
+				TrustVerifier.CheckFtpTab(this);
 			}
 			else if (TabControl1.SelectedTab == TabPageSftp)
 			{
-				TrustVerifier.hgu(this);
+				TrustVerifier.CheckSftpTab(this);
 			}
 			else if (TabControl1.SelectedTab == TabPageScp)
 			{
-				TrustVerifier.dzv(this);
+				TrustVerifier.CheckScpTab(this);
 			}
 			else if (TabControl1.SelectedTab == TabPageWebDav)
 			{
-				TrustVerifier.hgz(this);
+				TrustVerifier.CheckWebdavTab(this);
 			}
 		}
 
@@ -988,27 +988,27 @@ namespace About
 		{
 			if (TabControl1.SelectedTab == TabPageLocal)
 			{
-				ButtonOk.Enabled = TrustVerifier.hgv(this);
+				ButtonOk.Enabled = TrustVerifier.IsLocalTabFilled(this);
 			}
 			else if (TabControl1.SelectedTab == TabPageNetwork)
 			{
-				ButtonOk.Enabled = TrustVerifier.hgq(this);
+				ButtonOk.Enabled = TrustVerifier.IsNetworkTabFilled(this);
 			}
 			else if (TabControl1.SelectedTab == TabPageFtp)
 			{
-				TrustVerifier.hha(this);
+				TrustVerifier.CheckFtpTab(this);
 			}
 			else if (TabControl1.SelectedTab == TabPageSftp)
 			{
-				TrustVerifier.hgu(this);
+				TrustVerifier.CheckSftpTab(this);
 			}
 			else if (TabControl1.SelectedTab == TabPageScp)
 			{
-				TrustVerifier.dzv(this);
+				TrustVerifier.CheckScpTab(this);
 			}
 			else if (TabControl1.SelectedTab == TabPageWebDav)
 			{
-				TrustVerifier.hgz(this);
+				TrustVerifier.CheckWebdavTab(this);
 			}
 		}
 
@@ -1023,40 +1023,40 @@ namespace About
 			{
 				if (selectedMode == SessionHandle.Local)
 				{
-					TrustVerifier.hgw(this);
+					TrustVerifier.SaveLocal(this);
 				}
 				if (selectedMode == SessionHandle.Network)
 				{
-					TrustVerifier.hgx(this);
+					TrustVerifier.SaveNetwork(this);
 				}
 				// A remote mode with a protocol outside these four saves nothing.
 				if (selectedMode == SessionHandle.Remote)
 				{
 					if (selectedProtocol == Protocol.Ftp)
 					{
-						TrustVerifier.hgr(this);
+						TrustVerifier.SaveFtp(this);
 					}
 					else if (selectedProtocol == Protocol.Sftp)
 					{
-						TrustVerifier.hgp(this);
+						TrustVerifier.SaveSftp(this);
 					}
 					else if (selectedProtocol == Protocol.Scp)
 					{
-						TrustVerifier.hgs(this);
+						TrustVerifier.SaveScp(this);
 					}
 					else if (selectedProtocol == Protocol.Webdav)
 					{
-						TrustVerifier.hgo(this);
+						TrustVerifier.SaveWebdav(this);
 					}
 				}
 				// Close comes before the call on the settings form, so that call sees this dialog
 				// already closing. An exception from either is still shown in the error box.
 				Close();
-				t.am.Forms.BackupSettings.gyo();
+				MyProject.Forms.BackupSettings.FillReserveCopies();
 			}
 			catch (Exception ex)
 			{
-				PathDefaults.atk(stringResolver(107352560), ex);
+				PathDefaults.LogException(stringResolver(107352560), ex);
 				MessageBox.Show(stringResolver(107352551) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
@@ -1068,22 +1068,22 @@ namespace About
 
 		private void LocalInput_Changed(object sender, EventArgs e)
 		{
-			ButtonOk.Enabled = TrustVerifier.hgv(this);
+			ButtonOk.Enabled = TrustVerifier.IsLocalTabFilled(this);
 		}
 
 		private void NetworkInput_Changed(object sender, EventArgs e)
 		{
-			ButtonOk.Enabled = TrustVerifier.hgq(this);
+			ButtonOk.Enabled = TrustVerifier.IsNetworkTabFilled(this);
 		}
 
 		private void FtpInput_Changed(object sender, EventArgs e)
 		{
-			TrustVerifier.hha(this);
+			TrustVerifier.CheckFtpTab(this);
 		}
 
 		private void SftpInput_Changed(object sender, EventArgs e)
 		{
-			TrustVerifier.hgu(this);
+			TrustVerifier.CheckSftpTab(this);
 		}
 
 		private void ButtonSelectLocalPath_Click(object sender, EventArgs e)
@@ -1124,17 +1124,17 @@ namespace About
 			{
 				if (CheckBoxShowFtpPassword.Checked)
 				{
-					CheckBoxShowFtpPassword.Image = cg.EyeClosed_16x;
-					ToolTip1.SetToolTip(CheckBoxShowFtpPassword, cg.HidePassword);
+					CheckBoxShowFtpPassword.Image = Resources.EyeClosed_16x;
+					ToolTip1.SetToolTip(CheckBoxShowFtpPassword, Resources.HidePassword);
 					TextBoxFtpPassword.UseSystemPasswordChar = false;
 				}
 				else
 				{
-					CheckBoxShowFtpPassword.Image = cg.Eye_16x;
-					ToolTip1.SetToolTip(CheckBoxShowFtpPassword, cg.ShowPassword);
+					CheckBoxShowFtpPassword.Image = Resources.Eye_16x;
+					ToolTip1.SetToolTip(CheckBoxShowFtpPassword, Resources.ShowPassword);
 					TextBoxFtpPassword.UseSystemPasswordChar = true;
 				}
-				TrustVerifier.hha(this);
+				TrustVerifier.CheckFtpTab(this);
 			}
 			catch (Exception ex)
 			{
@@ -1151,7 +1151,7 @@ namespace About
 				{
 					session.SessionLogPath = Path.GetTempPath() + stringResolver(107359256);
 					session.Open(TrustVerifier.FtpOptions(this));
-					MessageBox.Show(cg.ConnectionTestSuccess, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(Resources.ConnectionTestSuccess, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				finally
 				{
@@ -1200,7 +1200,7 @@ namespace About
 
 		private void ShowError(int logId, int messageId, Exception ex)
 		{
-			PathDefaults.atk(stringResolver(logId), ex);
+			PathDefaults.LogException(stringResolver(logId), ex);
 			MessageBox.Show(stringResolver(messageId) + ex.Message, AppSettings.PathConstants.VendorName + stringResolver(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 

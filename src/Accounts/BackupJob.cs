@@ -21,11 +21,11 @@ namespace Accounts
         /// MaxAttempts.
         /// </summary>
         internal int Attempts;
-        internal g.RetentionPolicy Retention;
+        internal ArchiveSettings.RetentionPolicy Retention;
         internal int MaxAttempts;
         internal bool IsActive;
         internal int Sequence;
-        internal g.RetentionPolicy FallbackRetention;
+        internal ArchiveSettings.RetentionPolicy FallbackRetention;
         internal int Version;
         /// <summary>
         /// Starts null, not empty, so callers must create the list before adding to it.

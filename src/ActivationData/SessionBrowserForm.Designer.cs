@@ -99,7 +99,7 @@ namespace ActivationData
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
-                PathDefaults.atk(getString(107352730), ex);
+                PathDefaults.LogException(getString(107352730), ex);
                 MessageBox.Show(getString(107352731) + ex.Message, AppSettings.PathConstants.VendorName + getString(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Close();
             }
@@ -124,7 +124,7 @@ namespace ActivationData
             }
             catch (Exception ex)
             {
-                PathDefaults.atk(getString(107352732), ex);
+                PathDefaults.LogException(getString(107352732), ex);
                 MessageBox.Show(getString(107352733) + ex.Message, AppSettings.PathConstants.VendorName + getString(107394727) + AppSettings.PathConstants.ProductFolderName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }

@@ -19,7 +19,7 @@ namespace Archiving
         /// Long, so byte limits above int range fit.
         /// </summary>
         internal long MaxBytes;
-        internal l.CompressionLevel Compression;
+        internal BackupTasks.CompressionLevel Compression;
         internal bool IsEnabled;
     }
 }

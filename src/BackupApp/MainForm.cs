@@ -708,7 +708,7 @@ internal partial class MainForm : Form
 
 	private static bool startupFlag;
 
-	internal AppHost host;
+	internal Scheduling.StartupApplication host;
 
 	[NonSerialized]
 	internal static GetString getStringDelegate;

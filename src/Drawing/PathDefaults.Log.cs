@@ -30,9 +30,4 @@ internal static partial class PathDefaults
     {
         WriteLog(place, ex);
     }
-
-    internal static void atk(string place, Exception ex)
-    {
-        WriteLog(place, ex);
-    }
 }

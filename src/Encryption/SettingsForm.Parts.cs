@@ -221,7 +221,7 @@ internal partial class SettingsForm
     }
 
     /// <summary>Refills the reserve-copy list, as the connection editor asks after it saved a target.</summary>
-    internal void gyo()
+    internal void FillReserveCopies()
     {
         ListViewReserveCopies.Items.Clear();
         foreach (SftpTarget target in backupOptions.Targets)
@@ -284,7 +284,7 @@ internal partial class SettingsForm
             TextBoxPreCommand.Text = p.PreCommand;
             TextBoxPostCommand.Text = p.PostCommand;
             (p.Snapshot == SnapshotMode.None ? RadioButtonVssNone : p.Snapshot == SnapshotMode.Exclusive ? RadioButtonVssExclusive : RadioButtonVssShared).Checked = true;
-            gyo();
+            FillReserveCopies();
             TextBoxVssExclusions.Text = string.Join(Environment.NewLine, p.ExcludedPaths);
             Retention.RetentionPolicy r = p.RetentionPolicy;
             CheckBoxRetentionNumberExceeds.Checked = !r.KeepAll;
@@ -470,7 +470,7 @@ internal partial class SettingsForm
     {
         foreach (ListViewItem item in ListViewReserveCopies.SelectedItems)
             ((SftpTarget)item.Tag).Enabled = sender == EnableToolStripMenuItem;
-        gyo();
+        FillReserveCopies();
     }
 
     internal virtual ToolStripMenuItem EnableToolStripMenuItem
@@ -503,7 +503,7 @@ internal partial class SettingsForm
     {
         foreach (ListViewItem item in ListViewReserveCopies.SelectedItems)
             backupOptions.Targets.Remove((SftpTarget)item.Tag);
-        gyo();
+        FillReserveCopies();
     }
 
     private void Retention_Changed(object sender, EventArgs e)

@@ -9,35 +9,35 @@ using WinSCP;
 
 namespace ErrorReporting
 {
-    // Destination editor: per-tab checks and saves. (issue "Destinations")
+    // Destination editor: per-tab checks and saves.
     internal static partial class TrustVerifier
     {
-        internal static bool hgv(ConnectionEditorForm form)
+        internal static bool IsLocalTabFilled(ConnectionEditorForm form)
         {
             return Filled(form.TextBoxLocalName) && Directory.Exists(form.TextBoxLocalPath.Text);
         }
 
-        internal static bool hgq(ConnectionEditorForm form)
+        internal static bool IsNetworkTabFilled(ConnectionEditorForm form)
         {
             return Filled(form.TextBoxNetworkName) && Directory.Exists(form.TextBoxNetworkPath.Text);
         }
 
-        internal static void hha(ConnectionEditorForm form)
+        internal static void CheckFtpTab(ConnectionEditorForm form)
         {
             form.ButtonOk.Enabled = Filled(form.TextBoxFtpName, form.TextBoxFtpHost, form.TextBoxFtpUser, form.TextBoxFtpFolder);
         }
 
-        internal static void hgu(ConnectionEditorForm form)
+        internal static void CheckSftpTab(ConnectionEditorForm form)
         {
             form.ButtonOk.Enabled = Filled(form.TextBoxSftpName, form.TextBoxSftpHost, form.TextBoxSftpUser, form.TextBoxSftpFolder);
         }
 
-        internal static void dzv(ConnectionEditorForm form)
+        internal static void CheckScpTab(ConnectionEditorForm form)
         {
             form.ButtonOk.Enabled = Filled(form.TextBoxScpName, form.TextBoxScpHost, form.TextBoxScpUser, form.TextBoxScpFolder);
         }
 
-        internal static void hgz(ConnectionEditorForm form)
+        internal static void CheckWebdavTab(ConnectionEditorForm form)
         {
             form.ButtonOk.Enabled = Filled(form.TextBoxWebdavName, form.TextBoxWebdavHost, form.TextBoxWebdavUser, form.TextBoxWebdavFolder);
         }
@@ -53,7 +53,7 @@ namespace ErrorReporting
         }
 
         /// <summary>The host of a WebDAV address ("host[:port]/folder", with or without "http(s)://"); a port goes into the port box.</summary>
-        internal static string dzv(string address, ConnectionEditorForm form)
+        internal static string WebdavHost(string address, ConnectionEditorForm form)
         {
             int start = address.IndexOf("://");
             string host = (start < 0 ? address : address.Substring(start + 3)).Split('/')[0];
@@ -66,34 +66,34 @@ namespace ErrorReporting
             return host;
         }
 
-        internal static void hgw(ConnectionEditorForm form)
+        internal static void SaveLocal(ConnectionEditorForm form)
         {
             Save(form, SessionHandle.Local, form.TextBoxLocalName.Text, form.TextBoxLocalPath.Text, null);
         }
 
-        internal static void hgx(ConnectionEditorForm form)
+        internal static void SaveNetwork(ConnectionEditorForm form)
         {
             Save(form, SessionHandle.Network, form.TextBoxNetworkName.Text, form.TextBoxNetworkPath.Text, null);
         }
 
-        internal static void hgr(ConnectionEditorForm form)
+        internal static void SaveFtp(ConnectionEditorForm form)
         {
             SftpTarget target = Save(form, SessionHandle.Remote, form.TextBoxFtpName.Text, form.TextBoxFtpFolder.Text, FtpOptions(form));
             target.Passive = target.ProtocolOptions.FtpMode == FtpMode.Passive;
             target.TransferSettings = new TransferOptions { TransferMode = form.ComboBoxFtpTransferMode.SelectedIndex == 1 ? TransferMode.Ascii : TransferMode.Binary };
         }
 
-        internal static void hgp(ConnectionEditorForm form)
+        internal static void SaveSftp(ConnectionEditorForm form)
         {
             Save(form, SessionHandle.Remote, form.TextBoxSftpName.Text, form.TextBoxSftpFolder.Text, Options(Protocol.Sftp, form.TextBoxSftpHost, form.NumericUpDownSftpPort, form.NumericUpDownSftpTimeout, form.TextBoxSftpUser, form.TextBoxSftpPassword));
         }
 
-        internal static void hgs(ConnectionEditorForm form)
+        internal static void SaveScp(ConnectionEditorForm form)
         {
             Save(form, SessionHandle.Remote, form.TextBoxScpName.Text, form.TextBoxScpFolder.Text, Options(Protocol.Scp, form.TextBoxScpHost, form.NumericUpDownScpPort, form.NumericUpDownScpTimeout, form.TextBoxScpUser, form.TextBoxScpPassword));
         }
 
-        internal static void hgo(ConnectionEditorForm form)
+        internal static void SaveWebdav(ConnectionEditorForm form)
         {
             SessionOptions options = Options(Protocol.Webdav, form.TextBoxWebdavHost, form.NumericUpDownWebdavPort, form.NumericUpDownWebdavTimeout, form.TextBoxWebdavUser, form.TextBoxWebdavPassword);
             options.RootPath = form.TextBoxWebdavFolder.Text;
@@ -119,7 +119,7 @@ namespace ErrorReporting
                 target.Port = options.PortNumber;
             }
             form.siteStore = target;
-            List<SftpTarget> targets = t.am.Forms.BackupSettings.backupOptions.Targets;
+            List<SftpTarget> targets = MyProject.Forms.BackupSettings.backupOptions.Targets;
             if (!targets.Contains(target))
                 targets.Add(target);
             return target;

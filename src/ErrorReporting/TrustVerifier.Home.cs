@@ -3,7 +3,7 @@ using BackupApp;
 
 namespace ErrorReporting
 {
-    // Main window: tray. (issue "Main window")
+    // Main window: tray.
     internal static partial class TrustVerifier
     {
         internal static void MinimizeToTray(MainForm form)

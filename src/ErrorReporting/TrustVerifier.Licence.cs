@@ -9,7 +9,7 @@ using Licensing;
 
 namespace ErrorReporting
 {
-    // Licence check, deactivation and the purchase reminder's products. (issue "Licence")
+    // Licence check, deactivation and the purchase reminder's products.
     internal static partial class TrustVerifier
     {
         /// <summary>The shop's product lines the purchase reminder offers.</summary>

@@ -13,7 +13,7 @@ using LicensingRecords;
 
 namespace ErrorReporting
 {
-    // Recovery and Browse tabs. (issue "Recovery, browse")
+    // Recovery and Browse tabs.
     internal static partial class TrustVerifier
     {
         private static int browseSortColumn = -1;

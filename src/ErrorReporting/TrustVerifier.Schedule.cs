@@ -9,7 +9,7 @@ using Microsoft.Win32.TaskScheduler;
 
 namespace ErrorReporting
 {
-    // Schedule and Guard tabs, their tasks. (issue "Schedule, guard")
+    // Schedule and Guard tabs, their tasks.
     internal static partial class TrustVerifier
     {
         /// <summary>The schedule's task name as the main window's status timer reads it; the guard's adds the hidden suffix.</summary>

@@ -2,7 +2,7 @@ using BackupApp;
 
 namespace ErrorReporting
 {
-    // Backup settings window. (issue "Backup settings")
+    // Backup settings window.
     internal static partial class TrustVerifier
     {
         internal static void OpenBackupSettings(MainForm form, Profiles.BackupProfile profile)

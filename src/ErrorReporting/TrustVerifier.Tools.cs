@@ -11,7 +11,7 @@ using Drawing;
 
 namespace ErrorReporting
 {
-    // Tools tab, portable mode, data path and software updates. (issue "Tools")
+    // Tools tab, portable mode, data path and software updates.
     internal static partial class TrustVerifier
     {
         /// <summary>The form the manual update check shows its wait and result in; null for the check at start.</summary>

@@ -10,8 +10,8 @@ namespace Forms
     [DesignerGenerated()]
     internal partial class MainForm : Form
     {
-        internal j.ItemProcessor Processor;
-        internal List<l.WorkItem> Items;
+        internal BackupSettings.ItemProcessor Processor;
+        internal List<BackupTasks.WorkItem> Items;
         internal int ItemCount;
         internal long ElapsedTicks;
         internal long LastTicks;
@@ -21,14 +21,14 @@ namespace Forms
         private bool isStarted;
         internal bool IsComplete;
         internal bool HasErrors;
-        internal j.ProcessOptions Options;
+        internal BackupSettings.ProcessOptions Options;
 
         private delegate void UpdateGroupBoxDelegate(GroupBox GroupBox, string Text);
 
         public delegate void UpdateTextBoxDelegate(TextBox textbox, string Text);
 
         private List<string> sourceFolders, excludedFolders, logLines;
-        private List<k.FileItem> sourceFiles, excludedFiles;
+        private List<TaskSettings.FileItem> sourceFiles, excludedFiles;
         private List<RemoteEndpoint> sourceEndpoints, targetEndpoints;
         internal long TotalBytes;
         private List<Workflow.FileFilter> fileFilters;
@@ -49,19 +49,19 @@ namespace Forms
             Load += MainForm_Load;
             // Reading AppSettings.CachePath here runs the AppSettings static constructor on first
             // use if it has not run yet, including its license load.
-            Processor = new j.ItemProcessor(AppSettings.CachePath);
-            Items = new List<l.WorkItem>();
+            Processor = new BackupSettings.ItemProcessor(AppSettings.CachePath);
+            Items = new List<BackupTasks.WorkItem>();
             ElapsedTicks = 0L;
             LastTicks = 0L;
             // The start time is taken when the form is constructed, not when it is shown, so
             // elapsed time includes load time.
             startTicks = DateTime.Now.Ticks;
             HasErrors = false;
-            Options = new j.ProcessOptions();
+            Options = new BackupSettings.ProcessOptions();
             sourceFolders = new List<string>();
-            sourceFiles = new List<k.FileItem>();
+            sourceFiles = new List<TaskSettings.FileItem>();
             excludedFolders = new List<string>();
-            excludedFiles = new List<k.FileItem>();
+            excludedFiles = new List<TaskSettings.FileItem>();
             logLines = new List<string>();
             sourceEndpoints = new List<RemoteEndpoint>();
             targetEndpoints = new List<RemoteEndpoint>();

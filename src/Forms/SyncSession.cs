@@ -15,7 +15,7 @@ namespace Forms
         private string userName;
         private bool isSecure;
         private int port;
-        private j.TransferMode transferMode;
+        private BackupSettings.TransferMode transferMode;
         private string remotePath;
         /// <summary>
         /// Holds WinSCP option objects beside the plain host, user and port fields; the two are not

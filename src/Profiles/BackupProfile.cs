@@ -38,7 +38,7 @@ internal class BackupProfile
     internal ExclusionRule Filters;
     internal List<SftpTarget> Targets;
     internal RetentionPolicy RetentionPolicy;
-    internal ScheduleRule Schedule;
+    internal Accounts.BackupSchedule Schedule;
     internal List<string> ExcludedPaths;
     /// <summary>
     /// Typed as the schedule class from the Accounts namespace despite its name.

@@ -43,7 +43,7 @@ namespace Reporting
         internal static bool IsFirstRun;
         internal static t.ProgressStore ProgressStore;
         internal static Scheduling.BackupProfile LicenseInfo;
-        internal static f.FileLog FileLog;
+        internal static BackupJobs.FileLog FileLog;
         internal static string[] LocalPaths;
         internal static string LocalPath;
         internal static string ExportPath;
@@ -128,7 +128,7 @@ namespace Reporting
             IsTraceEnabled = false;
             IsFirstRun = false;
             LicenseInfo = c.CryptoHelper.LoadLicenseInfo();
-            FileLog = new f.FileLog();
+            FileLog = new BackupJobs.FileLog();
             // The local path sits under LocalApplicationData and uses only the ce resource,
             // without the company or product segments used above.
             LocalPaths = new[] { System.Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), My.Resources.Resources.ce };

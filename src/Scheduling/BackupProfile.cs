@@ -10,13 +10,13 @@ namespace Scheduling
         {
         }
 
-        internal f.DestinationSettings Destination;
+        internal BackupJobs.DestinationSettings Destination;
         internal Reporting.VerificationFlags Verification;
         internal bool IsScheduled;
         internal int Retries;
         internal long BytesCopied;
         internal long BytesTotal;
         internal Utilities.ScheduleRule Schedule;
-        internal ae.EncryptionSettings Encryption;
+        internal Encryption.EncryptionSettings Encryption;
     }
 }

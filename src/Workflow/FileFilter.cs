@@ -10,6 +10,6 @@ namespace Workflow
         }
 
         internal string Pattern;
-        internal g.FilterRules Rules;
+        internal ArchiveSettings.FilterRules Rules;
     }
 }

@@ -19,7 +19,7 @@ namespace Backup_Task.My
         {
             if (global::Accounts.MyProviders.Application.SaveMySettingsOnExit)
             {
-                global::ah.SettingsProvider.Settings.Save();
+                Default.Save();
             }
         }
         #endregion

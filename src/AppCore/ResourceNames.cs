@@ -1,2 +1,0 @@
-// The connection editor reads the resources under the short name cg.
-global using cg = AppCore.Resources;
