@@ -27,9 +27,8 @@ internal partial class MainForm
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			PathDefaults.WriteLog(getStringDelegate(107408611), ex2);
-			MessageBox.Show(string.Concat(getStringDelegate(107408602), ex2.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107408611), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107408602), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -62,9 +61,8 @@ internal partial class MainForm
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			PathDefaults.WriteLog(getStringDelegate(107408585), ex2);
-			MessageBox.Show(string.Concat(getStringDelegate(107408576), ex2.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107408585), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107408576), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -78,9 +76,8 @@ internal partial class MainForm
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			PathDefaults.WriteLog(getStringDelegate(107408559), ex2);
-			MessageBox.Show(string.Concat(getStringDelegate(107408550), ex2.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107408559), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107408550), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -125,9 +122,8 @@ internal partial class MainForm
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			PathDefaults.WriteLog(getStringDelegate(107408533), ex2);
-			MessageBox.Show(string.Concat(getStringDelegate(107408524), ex2.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107408533), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107408524), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -195,9 +191,8 @@ internal partial class MainForm
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			PathDefaults.WriteLog(getStringDelegate(107408507), ex2);
-			MessageBox.Show(string.Concat(getStringDelegate(107408498), ex2.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107408507), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107408498), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -211,9 +206,8 @@ internal partial class MainForm
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			PathDefaults.WriteLog(getStringDelegate(107408481), ex2);
-			MessageBox.Show(string.Concat(getStringDelegate(107408472), ex2.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107408481), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107408472), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -227,9 +221,8 @@ internal partial class MainForm
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			PathDefaults.WriteLog(getStringDelegate(107408455), ex2);
-			MessageBox.Show(string.Concat(getStringDelegate(107408446), ex2.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107408455), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107408446), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -243,9 +236,8 @@ internal partial class MainForm
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			PathDefaults.WriteLog(getStringDelegate(107408429), ex2);
-			MessageBox.Show(string.Concat(getStringDelegate(107408420), ex2.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107408429), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107408420), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}

@@ -1177,9 +1177,8 @@ internal partial class MainForm : Form
 			// SetProjectError and ClearProjectError keep the VB error state in step with the
 			// catch, which the VB runtime expects.
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409819), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409810), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409819), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409810), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1193,9 +1192,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409769), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409792), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409769), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409792), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1209,9 +1207,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409783), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409742), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409783), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409742), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1225,9 +1222,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409733), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409756), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409733), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409756), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1243,9 +1239,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409747), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409706), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409747), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409706), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1309,9 +1304,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107410068), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107410027), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107410068), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107410027), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1349,9 +1343,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107410015), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107410006), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107410015), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107410006), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1365,9 +1358,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409965), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409956), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409965), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409956), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1667,12 +1659,11 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
 			// The error box is modal, so the timer is stopped around it. It restarts afterward, so
 			// a persistent failure reappears on each interval.
 			TimerBackupStatus.Stop();
-			PathDefaults.WriteLog(getStringDelegate(107409905), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409896), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409905), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409896), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			TimerBackupStatus.Start();
 			ProjectData.ClearProjectError();
 		}
@@ -1696,9 +1687,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409357), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409348), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409357), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409348), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1733,9 +1723,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409326), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409317), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409326), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409317), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1789,9 +1778,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409200), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409191), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409200), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409191), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1848,9 +1836,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409214), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409205), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409214), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409205), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1884,9 +1871,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107409164), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107409155), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107409164), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107409155), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -1921,9 +1907,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107408680), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107408703), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107408680), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107408703), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
@@ -2005,9 +1990,8 @@ internal partial class MainForm : Form
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception e = ex;
-			PathDefaults.WriteLog(getStringDelegate(107408694), e);
-			MessageBox.Show(string.Concat(getStringDelegate(107408653), e.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			PathDefaults.WriteLog(getStringDelegate(107408694), ex);
+			MessageBox.Show(string.Concat(getStringDelegate(107408653), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			ProjectData.ClearProjectError();
 		}
 	}
