@@ -1412,8 +1412,7 @@ internal partial class MainForm : Form
 					// and still counts as protected, while 7 days 1 hour gives 7 and triggers the
 					// warning. A timestamp in the future gives a negative count and is treated as
 					// recent.
-					double num = Conversions.ToDouble((DateTime.Now - record.Timestamp).Days.ToString());
-					if (num > 6.0)
+					if ((DateTime.Now - record.Timestamp).Days > 6)
 					{
 						LabelStatus.ForeColor = Color.FromArgb(254, 194, 62);
 						PictureBoxHomeStatus.Image = Resources.StatusSecurityWarning_96x;
@@ -1519,8 +1518,7 @@ internal partial class MainForm : Form
 			// every tick.
 			if (ButtonOneClickBackup.Visible)
 			{
-				Button buttonOneClickBackup = ButtonOneClickBackup;
-				buttonOneClickBackup.Enabled = string.IsNullOrEmpty(AppSettings.LastErrorMessage) && AppSettings.GetUpdateInfo().IsMandatory && !TrustVerifier.IsBackupRunning();
+				ButtonOneClickBackup.Enabled = string.IsNullOrEmpty(AppSettings.LastErrorMessage) && AppSettings.GetUpdateInfo().IsMandatory && !TrustVerifier.IsBackupRunning();
 			}
 			if (AppSettings.ScheduleStatusChanged)
 			{
@@ -1772,8 +1770,7 @@ internal partial class MainForm : Form
 	{
 		try
 		{
-			string text = AppSettings.GetHelpUrl(Resources.CultureInfo.ToLower());
-			Process.Start(text);
+			Process.Start(AppSettings.GetHelpUrl(Resources.CultureInfo.ToLower()));
 		}
 		catch (Exception ex)
 		{
@@ -1862,8 +1859,7 @@ internal partial class MainForm : Form
 				Process[] processes = Process.GetProcessesByName(AppSettings.GetUpdateInfo().Publisher);
 				foreach (Process process in processes)
 				{
-					IntPtr mainWindowHandle = process.MainWindowHandle;
-					TrustVerifier.ShowWindow(mainWindowHandle, 9);
+					TrustVerifier.ShowWindow(process.MainWindowHandle, 9);
 					TrustVerifier.ShowWindow(process.MainWindowHandle, 3);
 				}
 			}
@@ -1970,8 +1966,7 @@ internal partial class MainForm : Form
 			// nothing changed.
 			if (AppSettings.Repository.Prompts.Closing)
 			{
-				DialogResult dialogResult = MessageBox.Show(Resources.AskOnExit, string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-				if (dialogResult == DialogResult.Yes)
+				if (MessageBox.Show(Resources.AskOnExit, string.Concat(AppSettings.PathConstants.VendorName, getStringDelegate(107393861), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					// This flag is set immediately before Application.Exit on both exit paths, so
 					// close handling can tell an explicit exit apart from other closes.
