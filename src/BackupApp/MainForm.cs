@@ -1312,18 +1312,18 @@ internal partial class MainForm : Form
 
 	private void ReportABugToolStripMenuItem_Click(object a, EventArgs b)
 	{
-		string text;
+		string bitnessSuffix;
 		try
 		{
 			// Only the bitness suffix differs. It is appended to the OS name and service pack
 			// before encoding.
 			if (Environment.Is64BitOperatingSystem)
 			{
-				text = getStringDelegate(107410018);
+				bitnessSuffix = getStringDelegate(107410018);
 			}
 			else
 			{
-				text = getStringDelegate(107410041);
+				bitnessSuffix = getStringDelegate(107410041);
 			}
 			Process.Start(string.Concat(new string[11]
 			{
@@ -1335,7 +1335,7 @@ internal partial class MainForm : Form
 				getStringDelegate(107393359),
 				TrustVerifier.EncodeUrl(AppSettings.ManifestPath),
 				getStringDelegate(107391925),
-				TrustVerifier.EncodeUrl(string.Concat(MyProject.Computer.Info.OSFullName, Environment.OSVersion.ServicePack, text)),
+				TrustVerifier.EncodeUrl(string.Concat(MyProject.Computer.Info.OSFullName, Environment.OSVersion.ServicePack, bitnessSuffix)),
 				getStringDelegate(107410000),
 				TrustVerifier.EncodeUrl(MyProject.Computer.Info.InstalledUICulture.Name)
 			}));
