@@ -574,9 +574,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385908), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385899), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385908), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385899), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -593,9 +592,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385858), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385849), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385858), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385849), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -619,9 +617,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385872), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385863), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385872), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385863), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -696,9 +693,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385822), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385845), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385822), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385845), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -717,9 +713,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385759), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385782), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385759), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385782), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -738,9 +733,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385773), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385732), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385773), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385732), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -864,9 +858,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385693), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385716), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385693), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385716), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -880,9 +873,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385707), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385666), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385707), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385666), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -899,9 +891,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385657), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385680), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385657), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107385680), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -917,9 +908,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385671), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386142), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107385671), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386142), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -935,9 +925,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386165), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386156), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386165), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386156), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -954,9 +943,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386115), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386106), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386115), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386106), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -970,9 +958,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386129), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386120), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386129), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386120), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -988,9 +975,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386079), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386102), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386079), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386102), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -1014,9 +1000,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386043), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386066), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386043), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386066), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -1032,9 +1017,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386020), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386011), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386020), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386011), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
@@ -1048,9 +1032,8 @@ namespace Encryption
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception d = ex;
-        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386034), d);
-        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386025), d.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        PathDefaults.LogError(SettingsForm.stringResolver.Invoke(107386034), ex);
+        MessageBox.Show(string.Concat(SettingsForm.stringResolver.Invoke(107386025), ex.Message), string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         ProjectData.ClearProjectError();
       }
     }
