@@ -562,7 +562,7 @@ namespace Encryption
       }
     }
 
-    private void NumericUpDownNotificationsPort_ValueChanged(object a, EventArgs b)
+    private void NumericUpDownNotificationsPort_ValueChanged(object sender, EventArgs e)
     {
       try
       {
@@ -580,7 +580,7 @@ namespace Encryption
       }
     }
 
-    private void NumericUpDownNotificationsTimeout_ValueChanged(object a, EventArgs b)
+    private void NumericUpDownNotificationsTimeout_ValueChanged(object sender, EventArgs e)
     {
       try
       {
@@ -598,7 +598,7 @@ namespace Encryption
       }
     }
 
-    private void ComboBoxNotificationsEncryption_SelectedIndexChanged(object a, EventArgs b)
+    private void ComboBoxNotificationsEncryption_SelectedIndexChanged(object sender, EventArgs e)
     {
       Backup_Core.SmtpEncryption smtpEncryption = default(Backup_Core.SmtpEncryption);
       try
@@ -623,57 +623,57 @@ namespace Encryption
       }
     }
 
-    private void TextBoxNotificationsPassword_TextChanged(object a, EventArgs b)
+    private void TextBoxNotificationsPassword_TextChanged(object sender, EventArgs e)
     {
       TrustVerifier.ValidateNotificationInput(this);
     }
 
-    private void TextBoxNotificationsUser_TextChanged(object a, EventArgs b)
+    private void TextBoxNotificationsUser_TextChanged(object sender, EventArgs e)
     {
       TrustVerifier.ValidateNotificationInput(this);
     }
 
-    private void TextBoxNotificationsSmtp_TextChanged(object a, EventArgs b)
+    private void TextBoxNotificationsSmtp_TextChanged(object sender, EventArgs e)
     {
       TrustVerifier.ValidateNotificationInput(this);
     }
 
-    private void TextBoxEmail_TextChanged(object a, EventArgs b)
+    private void TextBoxEmail_TextChanged(object sender, EventArgs e)
     {
       TrustVerifier.ValidateNotificationInput(this);
     }
 
-    private void TextBoxEmailFrom_TextChanged(object a, EventArgs b)
+    private void TextBoxEmailFrom_TextChanged(object sender, EventArgs e)
     {
       TrustVerifier.ValidateNotificationInput(this);
     }
 
-    private void TextBoxSubject_TextChanged(object a, EventArgs b)
+    private void TextBoxSubject_TextChanged(object sender, EventArgs e)
     {
       TrustVerifier.ValidateNotificationInput(this);
     }
 
-    private void CheckBoxNotifyOnCompletion_CheckedChanged(object a, EventArgs b)
+    private void CheckBoxNotifyOnCompletion_CheckedChanged(object sender, EventArgs e)
     {
       this.backupOptions.Notifications.SendOnSuccess = this.CheckBoxNotifyOnCompletion.Checked;
     }
 
-    private void CheckBoxNotifyOnFailure_CheckedChanged(object a, EventArgs b)
+    private void CheckBoxNotifyOnFailure_CheckedChanged(object sender, EventArgs e)
     {
       this.backupOptions.Notifications.SendOnFailure = this.CheckBoxNotifyOnFailure.Checked;
     }
 
-    private void CheckBoxNotifyOnInteraction_CheckedChanged(object a, EventArgs b)
+    private void CheckBoxNotifyOnInteraction_CheckedChanged(object sender, EventArgs e)
     {
       this.backupOptions.Notifications.AttachLog = this.CheckBoxNotifyOnInteraction.Checked;
     }
 
-    private void CheckBoxAddLog_CheckedChanged(object a, EventArgs b)
+    private void CheckBoxAddLog_CheckedChanged(object sender, EventArgs e)
     {
       this.backupOptions.Notifications.IncludeBody = this.CheckBoxAddLog.Checked;
     }
 
-    private void CheckBoxNotificationsShowPassword_CheckedChanged(object a, EventArgs b)
+    private void CheckBoxNotificationsShowPassword_CheckedChanged(object sender, EventArgs e)
     {
       try
       {
@@ -699,7 +699,7 @@ namespace Encryption
       }
     }
 
-    private void RadioButtonSplitNone_CheckedChanged(object a, EventArgs b)
+    private void RadioButtonSplitNone_CheckedChanged(object sender, EventArgs e)
     {
       try
       {
@@ -719,7 +719,7 @@ namespace Encryption
       }
     }
 
-    private void RadioButtonSplitAutomatic_CheckedChanged(object a, EventArgs b)
+    private void RadioButtonSplitAutomatic_CheckedChanged(object sender, EventArgs e)
     {
       try
       {
@@ -739,7 +739,7 @@ namespace Encryption
       }
     }
 
-    private void RadioButtonSplitFixed_CheckedChanged(object a, EventArgs b)
+    private void RadioButtonSplitFixed_CheckedChanged(object sender, EventArgs e)
     {
       if (this.RadioButtonSplitFixed.Checked)
       {
@@ -749,7 +749,7 @@ namespace Encryption
       this.ComboBoxSplitSize.Enabled = this.RadioButtonSplitFixed.Checked;
     }
 
-    private void ComboBoxSplitSize_TextChanged(object a, EventArgs b)
+    private void ComboBoxSplitSize_TextChanged(object sender, EventArgs e)
     {
       try
       {
@@ -864,7 +864,7 @@ namespace Encryption
       }
     }
 
-    private void CheckBoxErrorHandlingSilent_CheckedChanged(object a, EventArgs b)
+    private void CheckBoxErrorHandlingSilent_CheckedChanged(object sender, EventArgs e)
     {
       try
       {
@@ -879,7 +879,7 @@ namespace Encryption
       }
     }
 
-    private void CheckBoxErrorHandlingReattempt_CheckedChanged(object a, EventArgs b)
+    private void CheckBoxErrorHandlingReattempt_CheckedChanged(object sender, EventArgs e)
     {
       try
       {
@@ -897,7 +897,7 @@ namespace Encryption
       }
     }
 
-    private void NumericUpDownErrorHandlingNumber_ValueChanged(object a, EventArgs b)
+    private void NumericUpDownErrorHandlingNumber_ValueChanged(object sender, EventArgs e)
     {
       try
       {
@@ -914,7 +914,7 @@ namespace Encryption
       }
     }
 
-    private void NumericUpDownErrorHandlingInterval_ValueChanged(object a, EventArgs b)
+    private void NumericUpDownErrorHandlingInterval_ValueChanged(object sender, EventArgs e)
     {
       try
       {
@@ -931,7 +931,7 @@ namespace Encryption
       }
     }
 
-    private void ComboBoxErrorHandlingUnit_SelectedIndexChanged(object a, EventArgs b)
+    private void ComboBoxErrorHandlingUnit_SelectedIndexChanged(object sender, EventArgs e)
     {
       SourceItem item = null;
       try
@@ -949,7 +949,7 @@ namespace Encryption
       }
     }
 
-    private void CheckBoxArchiveValidation_CheckedChanged(object a, EventArgs b)
+    private void CheckBoxArchiveValidation_CheckedChanged(object sender, EventArgs e)
     {
       try
       {
@@ -964,7 +964,7 @@ namespace Encryption
       }
     }
 
-    private void CheckBoxCustomNamingScheme_CheckedChanged(object a, EventArgs b)
+    private void CheckBoxCustomNamingScheme_CheckedChanged(object sender, EventArgs e)
     {
       try
       {
@@ -981,17 +981,17 @@ namespace Encryption
       }
     }
 
-    private void TextBoxCustomNaming_TextChanged(object a, EventArgs b)
+    private void TextBoxCustomNaming_TextChanged(object sender, EventArgs e)
     {
       this.LabelNamingSchemePreview.Text = string.Concat(AppSettings.NormalizeFileName(Conversions.ToString(AppSettings.ResolveNamingScheme(this.TextBoxCustomNaming.Text)), true), SettingsForm.stringResolver.Invoke(107386227));
     }
 
-    private void TextBoxCustomNaming_Leave(object a, EventArgs b)
+    private void TextBoxCustomNaming_Leave(object sender, EventArgs e)
     {
       this.backupOptions.FileNamingScheme.Recipients = AppSettings.NormalizeFileName(this.TextBoxCustomNaming.Text, true);
     }
 
-    private void ButtonCustomNamingVariables_Click(object a, EventArgs b)
+    private void ButtonCustomNamingVariables_Click(object sender, EventArgs e)
     {
       try
       {
@@ -1006,11 +1006,11 @@ namespace Encryption
       }
     }
 
-    private void NamingVariableMenuItem_Click(object a, EventArgs b)
+    private void NamingVariableMenuItem_Click(object sender, EventArgs e)
     {
       try
       {
-        object obj = NewLateBinding.LateGet(a, (Type) null, SettingsForm.stringResolver.Invoke(107386057), new object[0], (string[]) null, (Type[]) null, (bool[]) null);
+        object obj = NewLateBinding.LateGet(sender, (Type) null, SettingsForm.stringResolver.Invoke(107386057), new object[0], (string[]) null, (Type[]) null, (bool[]) null);
         KeyValuePair<string, string> keyValuePair = obj != null ? (KeyValuePair<string, string>) obj : default(KeyValuePair<string, string>);
         this.TextBoxCustomNaming.SelectedText = keyValuePair.Key;
       }
@@ -1023,7 +1023,7 @@ namespace Encryption
       }
     }
 
-    private void CheckBoxShutdown_CheckedChanged(object a, EventArgs b)
+    private void CheckBoxShutdown_CheckedChanged(object sender, EventArgs e)
     {
       try
       {
