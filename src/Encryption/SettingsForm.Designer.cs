@@ -757,12 +757,12 @@ namespace Encryption
         {
           if (this.ComboBoxSplitSize.SelectedIndex < 0)
           {
-            string[] str = TrustVerifier.NormalizeSizeText(InstanceBank.Variant32.Invoke((object) InstanceBank.Variant44.Invoke((object) InstanceBank.Variant40.Invoke((object) this.ComboBoxSplitSize.Text))), this).Split(',');
-            long num1 = Conversions.ToLong(str[0]);
-            string unit = str[1];
-            if (num1 == 0L | Operators.CompareString(unit, "", false) == 0)
+            string[] parts = TrustVerifier.NormalizeSizeText(this.ComboBoxSplitSize.Text.Trim().Replace(" ", ""), this).Split(',');
+            long size = Conversions.ToLong(parts[0]);
+            string unit = parts[1];
+            if (size == 0L | Operators.CompareString(unit, "", false) == 0)
             {
-              this.ComboBoxSplitSize.Text = (string) null;
+              this.ComboBoxSplitSize.Text = null;
               this.backupOptions.Splitting.Splitter = SplitStrategy.None;
               MessageBox.Show(Resources.BackupSplitInvalid, string.Concat(AppSettings.PathConstants.VendorName, SettingsForm.stringResolver.Invoke(107393434), AppSettings.PathConstants.ProductFolderName), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -772,67 +772,62 @@ namespace Encryption
               if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385723), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.B;
-                if (num1 < 102400L)
+                if (size < 102400L)
                 {
-                  num1 = 100L;
+                  size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
                 }
               }
               else if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385750), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
-                AppSettings.ByteCounters cb = TrustVerifier.ToByteCounters(num1);
-                if (cb.BytesSent < 102400L)
+                if (TrustVerifier.ToByteCounters(size).BytesSent < 102400L)
                 {
-                  num1 = 100L;
+                  size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
                 }
               }
               else if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385745), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.MB;
-                AppSettings.ByteCounters cb = TrustVerifier.ToByteCounters(num1);
-                if (cb.BytesReceived < 102400L)
+                if (TrustVerifier.ToByteCounters(size).BytesReceived < 102400L)
                 {
-                  num1 = 100L;
+                  size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
                 }
               }
               else if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385740), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.GB;
-                AppSettings.ByteCounters cb = TrustVerifier.ToByteCounters(num1);
-                if (cb.BytesSkipped < 102400L)
+                if (TrustVerifier.ToByteCounters(size).BytesSkipped < 102400L)
                 {
-                  num1 = 100L;
+                  size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
                 }
               }
               else if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385735), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.TB;
-                AppSettings.ByteCounters cb = TrustVerifier.ToByteCounters(num1);
-                if (cb.BytesDeleted < 102400L)
+                if (TrustVerifier.ToByteCounters(size).BytesDeleted < 102400L)
                 {
-                  num1 = 100L;
+                  size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
                 }
               }
               else if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385698), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.PB;
-                AppSettings.ByteCounters cb = TrustVerifier.ToByteCounters(num1);
-                if (cb.BytesTotal < 102400L)
+                if (TrustVerifier.ToByteCounters(size).BytesTotal < 102400L)
                 {
-                  num1 = 100L;
+                  size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
                 }
               }
               this.backupOptions.Splitting.Splitter = SplitStrategy.Custom;
-              this.backupOptions.Splitting.SplitSize = num1;
+              this.backupOptions.Splitting.SplitSize = size;
               this.backupOptions.Splitting.SizeUnit = backupSplittingSizeUnit;
-              if (Operators.CompareString(this.ComboBoxSplitSize.Text, string.Concat(num1.ToString(), SettingsForm.stringResolver.Invoke(107393434), backupSplittingSizeUnit.ToString()), false) != 0)
-                this.ComboBoxSplitSize.Text = string.Concat(num1.ToString(), SettingsForm.stringResolver.Invoke(107393434), backupSplittingSizeUnit.ToString());
+              if (Operators.CompareString(this.ComboBoxSplitSize.Text, string.Concat(size.ToString(), SettingsForm.stringResolver.Invoke(107393434), backupSplittingSizeUnit.ToString()), false) != 0)
+                this.ComboBoxSplitSize.Text = string.Concat(size.ToString(), SettingsForm.stringResolver.Invoke(107393434), backupSplittingSizeUnit.ToString());
             }
           }
           else if (this.ComboBoxSplitSize.SelectedIndex == 0)
