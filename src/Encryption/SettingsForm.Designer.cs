@@ -607,11 +607,11 @@ namespace Encryption
         smtpEncryption = (Backup_Core.SmtpEncryption) Conversions.ToInteger(item.Value);
         this.backupOptions.Notifications.Encryption = smtpEncryption;
         if (smtpEncryption == Backup_Core.SmtpEncryption.None)
-          this.NumericUpDownNotificationsPort.Value = new decimal(25L);
+          this.NumericUpDownNotificationsPort.Value = 25;
         else if (smtpEncryption == Backup_Core.SmtpEncryption.Ssl)
-          this.NumericUpDownNotificationsPort.Value = new decimal(465L);
+          this.NumericUpDownNotificationsPort.Value = 465;
         else if (smtpEncryption == Backup_Core.SmtpEncryption.Tls)
-          this.NumericUpDownNotificationsPort.Value = new decimal(587L);
+          this.NumericUpDownNotificationsPort.Value = 587;
         TrustVerifier.ValidateNotificationInput(this);
       }
       catch (Exception ex)
@@ -679,14 +679,14 @@ namespace Encryption
       {
         if (this.CheckBoxNotificationsShowPassword.Checked)
         {
-          this.CheckBoxNotificationsShowPassword.Image = (Image) Resources.EyeClosed_16x;
-          this.ToolTip1.SetToolTip((Control) this.CheckBoxNotificationsShowPassword, Resources.HidePassword);
+          this.CheckBoxNotificationsShowPassword.Image = Resources.EyeClosed_16x;
+          this.ToolTip1.SetToolTip(this.CheckBoxNotificationsShowPassword, Resources.HidePassword);
           this.TextBoxNotificationsPassword.UseSystemPasswordChar = false;
         }
         else
         {
-          this.CheckBoxNotificationsShowPassword.Image = (Image) Resources.Eye_16x;
-          this.ToolTip1.SetToolTip((Control) this.CheckBoxNotificationsShowPassword, Resources.ShowPassword);
+          this.CheckBoxNotificationsShowPassword.Image = Resources.Eye_16x;
+          this.ToolTip1.SetToolTip(this.CheckBoxNotificationsShowPassword, Resources.ShowPassword);
           this.TextBoxNotificationsPassword.UseSystemPasswordChar = true;
         }
       }
@@ -932,8 +932,7 @@ namespace Encryption
       try
       {
         item = (SourceItem) this.ComboBoxErrorHandlingUnit.SelectedItem;
-        Backup_Core.BackupErrorHandlingIntervalUnit handlingIntervalUnit = (Backup_Core.BackupErrorHandlingIntervalUnit) Conversions.ToInteger(item.Value);
-        this.backupOptions.ErrorHandling.IntervalUnit = handlingIntervalUnit;
+        this.backupOptions.ErrorHandling.IntervalUnit = (Backup_Core.BackupErrorHandlingIntervalUnit) Conversions.ToInteger(item.Value);
       }
       catch (Exception ex)
       {
@@ -978,7 +977,7 @@ namespace Encryption
 
     private void TextBoxCustomNaming_TextChanged(object sender, EventArgs e)
     {
-      this.LabelNamingSchemePreview.Text = string.Concat(AppSettings.NormalizeFileName(Conversions.ToString(AppSettings.ResolveNamingScheme(this.TextBoxCustomNaming.Text)), true), SettingsForm.stringResolver.Invoke(107386227));
+      this.LabelNamingSchemePreview.Text = string.Concat(AppSettings.NormalizeFileName(AppSettings.ResolveNamingScheme(this.TextBoxCustomNaming.Text), true), SettingsForm.stringResolver.Invoke(107386227));
     }
 
     private void TextBoxCustomNaming_Leave(object sender, EventArgs e)
@@ -990,7 +989,7 @@ namespace Encryption
     {
       try
       {
-        this.ContextMenuStripNamingVariables.Show((Control) this.ButtonCustomNamingVariables, this.ButtonCustomNamingVariables.PointToClient(Cursor.Position));
+        this.ContextMenuStripNamingVariables.Show(this.ButtonCustomNamingVariables, this.ButtonCustomNamingVariables.PointToClient(Cursor.Position));
       }
       catch (Exception ex)
       {
@@ -1005,7 +1004,7 @@ namespace Encryption
     {
       try
       {
-        object obj = NewLateBinding.LateGet(sender, (Type) null, SettingsForm.stringResolver.Invoke(107386057), new object[0], (string[]) null, (Type[]) null, (bool[]) null);
+        object obj = NewLateBinding.LateGet(sender, null, SettingsForm.stringResolver.Invoke(107386057), new object[0], null, null, null);
         KeyValuePair<string, string> keyValuePair = obj != null ? (KeyValuePair<string, string>) obj : default(KeyValuePair<string, string>);
         this.TextBoxCustomNaming.SelectedText = keyValuePair.Key;
       }
