@@ -844,11 +844,11 @@ namespace About
 					// Setting Value raises ValueChanged when the value actually changes, so the
 					// port handler runs as well. A value outside the control's Minimum or Maximum
 					// throws and lands in the catch.
-					NumericUpDownWebdavPort.Value = new decimal(80L);
+					NumericUpDownWebdavPort.Value = 80;
 				}
 				else if (ComboBoxWebdavEncryption.SelectedIndex == 1)
 				{
-					NumericUpDownWebdavPort.Value = new decimal(443L);
+					NumericUpDownWebdavPort.Value = 443;
 				}
 				TrustVerifier.CheckWebdavTab(this);
 			}
