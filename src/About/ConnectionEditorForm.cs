@@ -644,7 +644,7 @@ namespace About
 				// whatever was typed.
 				if (browser.ShowDialog() == DialogResult.OK)
 				{
-					TextBoxScpFolder.Text = browser.selectedSessionName;
+					TextBoxScpFolder.Text = browser.selectedFolderPath;
 				}
 			}
 			catch (Exception ex)
@@ -813,7 +813,7 @@ namespace About
 				browser.sessionOptions = sessionOptions;
 				if (browser.ShowDialog() == DialogResult.OK)
 				{
-					TextBoxWebdavFolder.Text = browser.selectedSessionName;
+					TextBoxWebdavFolder.Text = browser.selectedFolderPath;
 				}
 			}
 			catch (Exception ex)
@@ -1172,7 +1172,7 @@ namespace About
 				browser.sessionOptions = TrustVerifier.FtpOptions(this);
 				if (browser.ShowDialog() == DialogResult.OK)
 				{
-					TextBoxFtpFolder.Text = browser.selectedSessionName;
+					TextBoxFtpFolder.Text = browser.selectedFolderPath;
 				}
 			}
 			catch (Exception ex)
@@ -1189,7 +1189,7 @@ namespace About
 				browser.sessionOptions = TrustVerifier.Options(Protocol.Sftp, TextBoxSftpHost, NumericUpDownSftpPort, NumericUpDownSftpTimeout, TextBoxSftpUser, TextBoxSftpPassword);
 				if (browser.ShowDialog() == DialogResult.OK)
 				{
-					TextBoxSftpFolder.Text = browser.selectedSessionName;
+					TextBoxSftpFolder.Text = browser.selectedFolderPath;
 				}
 			}
 			catch (Exception ex)

@@ -58,7 +58,7 @@ namespace ActivationData
         {
             if (DialogResult != DialogResult.OK)
             {
-                selectedSessionName = null;
+                selectedFolderPath = null;
             }
         }
 
@@ -131,7 +131,7 @@ namespace ActivationData
 
         private void ButtonOk_Click(object sender, EventArgs e)
         {
-            selectedSessionName = (TreeView1.SelectedNode ?? TreeView1.Nodes[0]).Name;
+            selectedFolderPath = (TreeView1.SelectedNode ?? TreeView1.Nodes[0]).Name;
             DialogResult = DialogResult.OK;
         }
 

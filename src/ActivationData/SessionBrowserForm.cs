@@ -26,9 +26,9 @@ namespace ActivationData
         internal global::WinSCP.SessionOptions sessionOptions;
 
         /// <summary>
-        /// Name of the session chosen in TreeView1; read by the caller after the dialog closes.
+        /// Path of the folder chosen in TreeView1; read by the caller after the dialog closes.
         /// </summary>
-        internal string selectedSessionName;
+        internal string selectedFolderPath;
 
         /// <summary>
         /// Handlers are attached before InitializeComponent; KeyDown is hooked so keys pressed on
