@@ -91,7 +91,7 @@ internal partial class AboutForm : Form
         // 
         _Label2.BackColor = global::System.Drawing.Color.Transparent;
         _Label2.Font = new global::System.Drawing.Font("Segoe UI Semibold", 13f, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, (byte)0);
-        _Label2.ForeColor = global::System.Drawing.Color.FromArgb((int)(byte)(38), (int)(byte)(96), (int)(byte)(105));
+        _Label2.ForeColor = global::System.Drawing.Color.FromArgb(38, 96, 105);
         _Label2.Location = new global::System.Drawing.Point(137, 37);
         _Label2.Name = "Label2";
         _Label2.Size = new global::System.Drawing.Size(279, 30);
@@ -110,7 +110,7 @@ internal partial class AboutForm : Form
         // 
         _Label1.AutoSize = true;
         _Label1.Font = new global::System.Drawing.Font("Segoe UI Semibold", 9.75f, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, (byte)0);
-        _Label1.ForeColor = global::System.Drawing.Color.FromArgb((int)(byte)(38), (int)(byte)(96), (int)(byte)(105));
+        _Label1.ForeColor = global::System.Drawing.Color.FromArgb(38, 96, 105);
         _Label1.Location = new global::System.Drawing.Point(50, 96);
         _Label1.Name = "Label1";
         _Label1.Size = new global::System.Drawing.Size(137, 23);
@@ -129,7 +129,7 @@ internal partial class AboutForm : Form
         // 
         // LabelFooterLine
         // 
-        _LabelFooterLine.BackColor = global::System.Drawing.Color.FromArgb((int)(byte)(231), (int)(byte)(147), (int)(byte)(34));
+        _LabelFooterLine.BackColor = global::System.Drawing.Color.FromArgb(231, 147, 34);
         _LabelFooterLine.Location = new global::System.Drawing.Point(2, 393);
         _LabelFooterLine.Name = "LabelFooterLine";
         _LabelFooterLine.Size = new global::System.Drawing.Size(582, 8);
@@ -137,7 +137,7 @@ internal partial class AboutForm : Form
         // 
         // LabelFooter
         // 
-        _LabelFooter.BackColor = global::System.Drawing.Color.FromArgb((int)(byte)(38), (int)(byte)(96), (int)(byte)(105));
+        _LabelFooter.BackColor = global::System.Drawing.Color.FromArgb(38, 96, 105);
         _LabelFooter.Location = new global::System.Drawing.Point(2, 401);
         _LabelFooter.Name = "LabelFooter";
         _LabelFooter.Size = new global::System.Drawing.Size(582, 16);
