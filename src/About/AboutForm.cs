@@ -54,16 +54,16 @@ internal partial class AboutForm : Form
     private void InitializeComponent()
     {
         components = new global::System.ComponentModel.Container();
-        _Button2 = ((global::System.Windows.Forms.Button)(new global::System.Windows.Forms.Button()));
-        _Button1 = ((global::System.Windows.Forms.Button)(new global::System.Windows.Forms.Button()));
-        _Label2 = ((global::System.Windows.Forms.Label)(new global::System.Windows.Forms.Label()));
-        _TextBox1 = ((global::System.Windows.Forms.TextBox)(new global::System.Windows.Forms.TextBox()));
-        _Label1 = ((global::System.Windows.Forms.Label)(new global::System.Windows.Forms.Label()));
-        _PictureBox1 = ((global::System.Windows.Forms.PictureBox)(new global::System.Windows.Forms.PictureBox()));
-        _LabelFooterLine = ((global::System.Windows.Forms.Label)(new global::System.Windows.Forms.Label()));
-        _LabelFooter = ((global::System.Windows.Forms.Label)(new global::System.Windows.Forms.Label()));
-        _CheckBox1 = ((global::System.Windows.Forms.CheckBox)(new global::System.Windows.Forms.CheckBox()));
-        _ToolTip1 = ((global::System.Windows.Forms.ToolTip)(new global::System.Windows.Forms.ToolTip(components)));
+        _Button2 = new global::System.Windows.Forms.Button();
+        _Button1 = new global::System.Windows.Forms.Button();
+        _Label2 = new global::System.Windows.Forms.Label();
+        _TextBox1 = new global::System.Windows.Forms.TextBox();
+        _Label1 = new global::System.Windows.Forms.Label();
+        _PictureBox1 = new global::System.Windows.Forms.PictureBox();
+        _LabelFooterLine = new global::System.Windows.Forms.Label();
+        _LabelFooter = new global::System.Windows.Forms.Label();
+        _CheckBox1 = new global::System.Windows.Forms.CheckBox();
+        _ToolTip1 = new global::System.Windows.Forms.ToolTip(components);
         ((global::System.ComponentModel.ISupportInitialize)_PictureBox1).BeginInit();
         SuspendLayout();
         // 

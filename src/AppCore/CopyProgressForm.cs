@@ -23,8 +23,8 @@ internal partial class CopyProgressForm : Form
     [global::System.Diagnostics.DebuggerStepThrough()]
     private void InitializeComponent()
     {
-        BackgroundWorker1 = ((global::System.ComponentModel.BackgroundWorker)(new global::System.ComponentModel.BackgroundWorker()));
-        _ProgressBar1 = ((global::System.Windows.Forms.ProgressBar)(new global::System.Windows.Forms.ProgressBar()));
+        BackgroundWorker1 = new global::System.ComponentModel.BackgroundWorker();
+        _ProgressBar1 = new global::System.Windows.Forms.ProgressBar();
         SuspendLayout();
         // 
         // BackgroundWorker1

@@ -111,12 +111,12 @@ internal partial class FileTransferForm : Form
     {
         components = new global::System.ComponentModel.Container();
         var resources = new global::System.ComponentModel.ComponentResourceManager(typeof(FileTransferForm));
-        _ProgressBar1 = ((global::System.Windows.Forms.ProgressBar)(new global::System.Windows.Forms.ProgressBar()));
-        BackgroundWorker1 = ((global::System.ComponentModel.BackgroundWorker)(new global::System.ComponentModel.BackgroundWorker()));
-        _GroupBoxProgress = ((global::System.Windows.Forms.GroupBox)(new global::System.Windows.Forms.GroupBox()));
-        CheckBoxPause = ((global::System.Windows.Forms.CheckBox)(new global::System.Windows.Forms.CheckBox()));
-        _ToolTip1 = ((global::System.Windows.Forms.ToolTip)(new global::System.Windows.Forms.ToolTip(components)));
-        _ButtonOpen = ((global::System.Windows.Forms.Button)(new global::System.Windows.Forms.Button()));
+        _ProgressBar1 = new global::System.Windows.Forms.ProgressBar();
+        BackgroundWorker1 = new global::System.ComponentModel.BackgroundWorker();
+        _GroupBoxProgress = new global::System.Windows.Forms.GroupBox();
+        CheckBoxPause = new global::System.Windows.Forms.CheckBox();
+        _ToolTip1 = new global::System.Windows.Forms.ToolTip(components);
+        _ButtonOpen = new global::System.Windows.Forms.Button();
         _GroupBoxProgress.SuspendLayout();
         SuspendLayout();
         // 
