@@ -100,7 +100,7 @@ internal partial class SettingsForm : Form
         // 
         // ButtonCancel
         // 
-        _ButtonCancel.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
+        _ButtonCancel.Anchor = global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right;
         _ButtonCancel.ContextMenuStrip = _ContextMenuStrip1;
         _ButtonCancel.Image = (resources.GetObject("ButtonCancel.Image") as global::System.Drawing.Image);
         _ButtonCancel.ImageAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
@@ -115,7 +115,7 @@ internal partial class SettingsForm : Form
         // 
         // ButtonOk
         // 
-        _ButtonOk.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
+        _ButtonOk.Anchor = global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right;
         _ButtonOk.Enabled = false;
         _ButtonOk.Image = (resources.GetObject("ButtonOk.Image") as global::System.Drawing.Image);
         _ButtonOk.ImageAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
@@ -250,7 +250,7 @@ internal partial class SettingsForm : Form
         // 
         // Button3
         // 
-        _Button3.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
+        _Button3.Anchor = global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right;
         _Button3.Image = (resources.GetObject("Button3.Image") as global::System.Drawing.Image);
         _Button3.ImageAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
         _Button3.Location = new global::System.Drawing.Point(4, 265);
