@@ -178,7 +178,7 @@ namespace App.Session
             }
             else
             {
-                GroupBoxProgress.Text = string.Concat(Resources.BackupFailed, e.Error.Message);
+                GroupBoxProgress.Text = Resources.BackupFailed + e.Error.Message;
             }
         }
 
