@@ -105,14 +105,14 @@ namespace Forms
             Invoke(new UpdateTextBoxDelegate(UpdateTextBox), TextBoxLog, text);
         }
 
-        private void UpdateGroupBox(GroupBox GroupBox, string Text)
+        private void UpdateGroupBox(GroupBox groupBox, string text)
         {
-            GroupBox.Text = Text;
+            groupBox.Text = text;
         }
 
-        private void UpdateTextBox(TextBox textbox, string Text)
+        private void UpdateTextBox(TextBox textBox, string text)
         {
-            textbox.AppendText(Text + Environment.NewLine);
+            textBox.AppendText(text + Environment.NewLine);
         }
 
         private void BackgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)

@@ -23,9 +23,9 @@ namespace Forms
         internal bool HasErrors;
         internal BackupSettings.ProcessOptions Options;
 
-        private delegate void UpdateGroupBoxDelegate(GroupBox GroupBox, string Text);
+        private delegate void UpdateGroupBoxDelegate(GroupBox groupBox, string text);
 
-        public delegate void UpdateTextBoxDelegate(TextBox textbox, string Text);
+        public delegate void UpdateTextBoxDelegate(TextBox textBox, string text);
 
         private List<string> sourceFolders, excludedFolders, logLines;
         private List<TaskSettings.FileItem> sourceFiles, excludedFiles;
