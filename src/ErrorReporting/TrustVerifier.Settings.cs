@@ -15,15 +15,15 @@ namespace ErrorReporting
         /// recipient are set and the user name and password are both given or both left out.</summary>
         internal static void ValidateNotificationInput(Encryption.SettingsForm form)
         {
-            Email.EmailSettings n = form.backupOptions.Notifications;
+            Email.EmailSettings mail = form.backupOptions.Notifications;
             if (form.loaded)
             {
-                n.Server = form.TextBoxNotificationsSmtp.Text.Trim();
-                n.UserName = form.TextBoxNotificationsUser.Text.Trim();
-                n.Password = form.TextBoxNotificationsPassword.Text;
-                n.Recipient = form.TextBoxEmail.Text.Trim();
-                n.Sender = form.TextBoxEmailFrom.Text.Trim();
-                n.Subject = form.TextBoxSubject.Text;
+                mail.Server = form.TextBoxNotificationsSmtp.Text.Trim();
+                mail.UserName = form.TextBoxNotificationsUser.Text.Trim();
+                mail.Password = form.TextBoxNotificationsPassword.Text;
+                mail.Recipient = form.TextBoxEmail.Text.Trim();
+                mail.Sender = form.TextBoxEmailFrom.Text.Trim();
+                mail.Subject = form.TextBoxSubject.Text;
             }
             form.ButtonSmtpTestMessage.Enabled = form.TextBoxNotificationsSmtp.Text.Trim().Length > 0 && form.NumericUpDownNotificationsPort.Value > 0m && form.TextBoxEmailFrom.Text.Trim().Length > 0 && form.TextBoxEmail.Text.Trim().Length > 0 && form.TextBoxNotificationsUser.Text.Trim().Length > 0 == form.TextBoxNotificationsPassword.Text.Length > 0;
         }
