@@ -17,7 +17,7 @@ namespace AppCore
         /// like this is what Control.Invoke needs to run the update on the UI thread when the
         /// caller is the background worker.
         /// </summary>
-        private delegate void SetGroupTextHandler(GroupBox GroupBox, string Text);
+        private delegate void SetGroupTextHandler(GroupBox groupBox, string text);
 
         /// <summary>
         /// The handlers are attached before InitializeComponent, so they are in place before the

@@ -44,7 +44,7 @@ internal partial class FileTransferForm : Form
         InitializeComponent();
     }
 
-    private delegate void SetGroupBoxTextHandler(GroupBox GroupBox, string Text);
+    private delegate void SetGroupBoxTextHandler(GroupBox groupBox, string text);
 
     [Flags]
     public enum GenericAccessRights : uint

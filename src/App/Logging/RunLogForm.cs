@@ -75,7 +75,7 @@ namespace App.Logging
         /// Lets the group box caption be changed from the worker thread by marshalling the call to
         /// the UI thread.
         /// </summary>
-        private delegate void GroupBoxTextUpdater(GroupBox GroupBox, string Text);
+        private delegate void GroupBoxTextUpdater(GroupBox groupBox, string text);
 
         /// <summary>
         /// Flags enums allow values to be combined with bitwise OR; each member is one bit.
@@ -110,7 +110,7 @@ namespace App.Logging
         /// <summary>
         /// Used with Invoke to change TextBoxLog from a thread other than the UI thread.
         /// </summary>
-        public delegate void TextBoxTextSetter(TextBox textbox, string Text);
+        public delegate void TextBoxTextSetter(TextBox textBox, string text);
 
         /// <summary>
         /// The bits are not contiguous, so no member has the value 0x8 or any bit from 15 to 18 or

@@ -153,9 +153,9 @@ namespace App.Session
                 Thread.Sleep(100);
         }
 
-        private void SetGroupBoxText(GroupBox GroupBox, string Text)
+        private void SetGroupBoxText(GroupBox groupBox, string text)
         {
-            GroupBox.Text = Text;
+            groupBox.Text = text;
         }
 
         private void BackgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)

@@ -65,7 +65,7 @@ namespace App.Session
         /// <summary>
         /// Lets a group box caption be set through Invoke from a thread other than the UI thread.
         /// </summary>
-        private delegate void GroupBoxTextSetter(GroupBox GroupBox, string Text);
+        private delegate void GroupBoxTextSetter(GroupBox groupBox, string text);
 
         [global::System.NonSerialized]
         internal static global::SmartAssembly.Delegates.GetString getString = new global::SmartAssembly.Delegates.GetString(global::SmartAssembly.HouseOfCards.Strings.GetString);
