@@ -25,14 +25,14 @@ namespace AppCore
             public static readonly string ApplicationFolderName = "Profile";
         }
 
-        /// <summary>One size broken down per unit (the count of bytes, kilo-, mega-, giga-, tera- and petabytes).</summary>
+        /// <summary>The count of bytes that one size makes when counted in kilo-, mega-, giga-, tera- or petabytes.</summary>
         internal struct ByteCounters
         {
-            internal long BytesSent;
-            internal long BytesReceived;
-            internal long BytesSkipped;
-            internal long BytesDeleted;
-            internal long BytesTotal;
+            internal long FromKilobytes;
+            internal long FromMegabytes;
+            internal long FromGigabytes;
+            internal long FromTerabytes;
+            internal long FromPetabytes;
         }
 
         internal static string DataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), PathConstants.VendorName, PathConstants.ProductFolderName);

@@ -781,7 +781,7 @@ namespace Encryption
               else if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385750), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
-                if (TrustVerifier.ToByteCounters(size).BytesSent < 102400L)
+                if (TrustVerifier.ToByteCounters(size).FromKilobytes < 102400L)
                 {
                   size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
@@ -790,7 +790,7 @@ namespace Encryption
               else if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385745), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.MB;
-                if (TrustVerifier.ToByteCounters(size).BytesReceived < 102400L)
+                if (TrustVerifier.ToByteCounters(size).FromMegabytes < 102400L)
                 {
                   size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
@@ -799,7 +799,7 @@ namespace Encryption
               else if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385740), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.GB;
-                if (TrustVerifier.ToByteCounters(size).BytesSkipped < 102400L)
+                if (TrustVerifier.ToByteCounters(size).FromGigabytes < 102400L)
                 {
                   size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
@@ -808,7 +808,7 @@ namespace Encryption
               else if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385735), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.TB;
-                if (TrustVerifier.ToByteCounters(size).BytesDeleted < 102400L)
+                if (TrustVerifier.ToByteCounters(size).FromTerabytes < 102400L)
                 {
                   size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;
@@ -817,7 +817,7 @@ namespace Encryption
               else if (Operators.CompareString(unit, SettingsForm.stringResolver.Invoke(107385698), false) == 0)
               {
                 backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.PB;
-                if (TrustVerifier.ToByteCounters(size).BytesTotal < 102400L)
+                if (TrustVerifier.ToByteCounters(size).FromPetabytes < 102400L)
                 {
                   size = 100L;
                   backupSplittingSizeUnit = Backup_Core.BackupSplittingSizeUnit.KB;

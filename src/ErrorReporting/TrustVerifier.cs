@@ -64,15 +64,15 @@ namespace ErrorReporting
             return c.CryptoHelper.DeriveBytes(key, null, len);
         }
 
-        /// <summary>The given count of bytes expressed in each unit, from kilobytes to exabytes.</summary>
+        /// <summary>The count of bytes the given value makes in each unit, from kilobytes to petabytes.</summary>
         internal static AppSettings.ByteCounters ToByteCounters(long value)
         {
             AppSettings.ByteCounters counters = default(AppSettings.ByteCounters);
-            counters.BytesSent = value * 1024L;
-            counters.BytesReceived = counters.BytesSent * 1024L;
-            counters.BytesSkipped = counters.BytesReceived * 1024L;
-            counters.BytesDeleted = counters.BytesSkipped * 1024L;
-            counters.BytesTotal = counters.BytesDeleted * 1024L;
+            counters.FromKilobytes = value * 1024L;
+            counters.FromMegabytes = counters.FromKilobytes * 1024L;
+            counters.FromGigabytes = counters.FromMegabytes * 1024L;
+            counters.FromTerabytes = counters.FromGigabytes * 1024L;
+            counters.FromPetabytes = counters.FromTerabytes * 1024L;
             return counters;
         }
 
@@ -108,9 +108,6 @@ namespace ErrorReporting
         internal static Func<Uri, string> Variant4 = uri => uri.LocalPath;
         internal static Func<Assembly, string> Variant6 = assembly => assembly.FullName;
         internal static Func<Exception, string> Variant12 = ex => ex.Message;
-        internal static Func<object, object> Variant40 = value => Convert.ToString(value).Trim();
-        internal static Func<object, object> Variant44 = value => Convert.ToString(value).Replace(" ", "");
-        internal static Func<object, string> Variant32 = value => Convert.ToString(value);
     }
 
     internal static class UrlBuilder
