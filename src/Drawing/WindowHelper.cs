@@ -18,7 +18,6 @@ using static System.Windows.Forms.RadioButton;
 using static System.Windows.Forms.ButtonState;
 using static System.Windows.Forms.ButtonBase;
 using static System.Windows.Forms.ButtonBorderStyle;
-using static System.Windows.Forms.ButtonBorderStyle;
 using static System.Windows.Forms.Orientation;
 using static System.Windows.Forms.ProgressBarStyle;
 using static System.Windows.Forms.MessageBoxButtons;
