@@ -100,7 +100,7 @@ namespace ErrorReporting
         internal static void ClearBackupFile(MainForm form)
         {
             // "No file" is the sentinel the main window compares the name with.
-            AppSettings.PrimaryWatcher = new UpdateInfo { FileName = MainForm.getStringDelegate(107397490) };
+            AppSettings.PrimaryWatcher = new UpdateInfo { FileName = AppSettings.NoFile };
             ShowRecoveryFile(form);
         }
 
@@ -136,7 +136,7 @@ namespace ErrorReporting
 
         internal static void ClearBrowseFile(MainForm form)
         {
-            AppSettings.SecondaryWatcher = new UpdateInfo { FileName = MainForm.getStringDelegate(107397490) };
+            AppSettings.SecondaryWatcher = new UpdateInfo { FileName = AppSettings.NoFile };
             ShowBrowseFile(form);
         }
 
