@@ -9,7 +9,7 @@ internal sealed class TripleDesCipher
     public TripleDesCipher(string key)
     {
         Provider = new TripleDESCryptoServiceProvider();
-        Provider.Key = TrustVerifier.dzv(Provider.KeySize / 8, key, this);
-        Provider.IV = TrustVerifier.dzv(Provider.BlockSize / 8, "êbÞÅêÛòÛãû¢øÿã©§ÅÏØñ¶§Åƒ®¨ÿÅ§£ÆÁ¬", this);
+        Provider.Key = TrustVerifier.DeriveBytes(Provider.KeySize / 8, key, this);
+        Provider.IV = TrustVerifier.DeriveBytes(Provider.BlockSize / 8, "êbÞÅêÛòÛãû¢øÿã©§ÅÏØñ¶§Åƒ®¨ÿÅ§£ÆÁ¬", this);
     }
 }

@@ -59,7 +59,7 @@ namespace ErrorReporting
         }
 
         /// <summary>Derives len bytes from a key, as the task program does.</summary>
-        internal static byte[] dzv(int len, string key, ClientSessions.TripleDesCipher owner)
+        internal static byte[] DeriveBytes(int len, string key, ClientSessions.TripleDesCipher owner)
         {
             return c.CryptoHelper.DeriveBytes(key, null, len);
         }
